@@ -51,6 +51,8 @@ namespace PCTimeOut
 
         // Actions
         internal Actions f_actions;
+        // Action codes named for callers of Actions.Perform.
+        internal static class f_action { internal const int Shutdown = 3; }
         /// <summary>
         /// 4 is the lock-screen path in the tick and window handlers; 1 to 3 are passed to
         /// Actions.Perform.

@@ -162,6 +162,19 @@ namespace PCTimeOut
             f_lockscreen = new LockScreen();
             f_options = new Options();
             
+            // Log Files: the path is known before the first Show(), which raises Shown under Mono.
+            try
+            {
+                // null here makes Log skip file writes.
+                userconfig_filepath = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.PerUserRoamingAndLocal).FilePath;
+                Directory.CreateDirectory(Path.GetDirectoryName(userconfig_filepath));
+            }
+
+            catch
+            {
+                userconfig_filepath = null;
+            }
+
             // Add NewPassword Dialog if absent
             First_Run_NewPass();
 
@@ -208,18 +221,6 @@ namespace PCTimeOut
                 task_manager_disabled = false;
                 btn_TaskMngr.Text = "Block";
                 btn_TaskMngr.Image = Properties.Resources.check_3_32;
-            }
-
-            // Log Files
-            try
-            {
-                // null here makes Log skip file writes.
-                userconfig_filepath = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.PerUserRoamingAndLocal).FilePath;
-            }
-
-            catch
-            {
-                userconfig_filepath = null;
             }
 
             // Calc Remaining Time for the day
@@ -718,7 +719,7 @@ namespace PCTimeOut
                     // Create Copy of Config File - If Original gets Corrupted
                     string userfile_loc = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.PerUserRoamingAndLocal).FilePath;
                     Configuration configuration = ConfigurationManager.OpenExeConfiguration(ConfigurationUserLevel.PerUserRoamingAndLocal);
-                    configuration.SaveAs(userfile_loc + ".backup");
+                    configuration.SaveAs(userfile_loc + ".backup", ConfigurationSaveMode.Full);
 
                     Log("[Success] : Saved a copy of the Configuration File Successfully.");
                 }

@@ -7,7 +7,7 @@ namespace PCTimeOut
 {
     public partial class LockScreen : Form
     {
-        private bool pause = true;
+        private bool pause = false;
         private bool unlocktoggle = false;
         private string whichtimer;
         private int warntime_session = 0;

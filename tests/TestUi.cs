@@ -1,0 +1,173 @@
+using System;
+using System.Collections.Concurrent;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+using System.Runtime.ExceptionServices;
+using System.Text;
+using System.Threading;
+using System.Windows.Forms;
+using PCTimeOut.Properties;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace PCTimeOut.Tests
+{
+    /// <summary>
+    /// Runs every test body on one long-lived UI thread, answers the program's dialogs as a person
+    /// would, and reaches the forms' private handlers by name.
+    /// </summary>
+    static class Ui
+    {
+        public const string Pass = "pw1";
+        static readonly BlockingCollection<Action> queue = new BlockingCollection<Action>();
+        static readonly List<Func<Form, bool>> answers = new List<Func<Form, bool>>();
+        public static readonly List<string> MessageBoxes = new List<string>();
+
+        static Ui()
+        {
+            var thread = new Thread(() => { foreach (Action a in queue.GetConsumingEnumerable()) a(); });
+            thread.IsBackground = true;
+            thread.SetApartmentState(ApartmentState.STA);
+            thread.Start();
+        }
+
+        static System.Windows.Forms.Timer answer_timer;
+
+        public static void Run(Action body)
+        {
+            Exception error = null;
+            var done = new ManualResetEventSlim();
+            queue.Add(() =>
+            {
+                try
+                {
+                    if (answer_timer == null)
+                    {
+                        answer_timer = new System.Windows.Forms.Timer { Interval = 50 };
+                        answer_timer.Tick += (s, e) => Answer_Open_Forms();
+                        answer_timer.Start();
+                    }
+                    answers.Clear();
+                    MessageBoxes.Clear();
+                    body();
+                }
+                catch (Exception e) { error = e; }
+                finally { answers.Clear(); done.Set(); }
+            });
+            done.Wait();
+            if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
+        }
+
+        static void Answer_Open_Forms()
+        {
+            foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())
+            {
+                Func<Form, bool> answer = answers.FirstOrDefault(a => a(form));
+                if (answer != null)
+                {
+                    answers.Remove(answer);
+                }
+                else if (form.GetType().Name == "MessageBoxForm")
+                {
+                    // Unexpected message boxes are noted and closed, so no test hangs on one.
+                    MessageBoxes.Add(form.Text + ": " + string.Join(" ", form.Controls.Cast<Control>().Select(c => c.Text)) + Get<string>(form, "msgbox_text"));
+                    form.Close();
+                }
+            }
+        }
+
+        /// <summary>Queues one answer for the next open form of type T.</summary>
+        public static void When<T>(Action<T> act) where T : Form
+        {
+            answers.Add(f => { if (!(f is T)) return false; act((T)f); return true; });
+        }
+
+        /// <summary>Types the password into the open password prompt and presses Verify (or Cancel).</summary>
+        public static void AnswerPassword(string password = Pass, bool cancel = false)
+        {
+            When<PasswordVerify>(p =>
+            {
+                if (cancel) { Call(p, "btn_PassVerify_Cancel_Click", p, EventArgs.Empty); return; }
+                Get<TextBox>(p, "txtbx_Pass_Verify").Text = password;
+                Call(p, "btn_Pass_Verify_Click", p, EventArgs.Empty);
+            });
+        }
+
+        public static void Pump(int ms, Func<bool> until = null)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(ms);
+            while (DateTime.Now < end && (until == null || !until()))
+            {
+                Application.DoEvents();
+                Thread.Sleep(10);
+            }
+        }
+
+        /// <summary>Settings of a user who already made a password today, nothing enabled.</summary>
+        public static void Fresh_Settings()
+        {
+            Settings s = Settings.Default;
+            s.Reset();
+            s.Password = Encoding.Default.GetBytes(Pass);
+            s.Administrator_Privilages = true;
+            s.DayOfYear = (short)DateTime.Now.DayOfYear;
+            s.Warn_Time = 0;
+            s.Save();
+        }
+
+        /// <summary>Builds and shows the main window as Program does, answering the start prompt.</summary>
+        public static Form1 Start(bool unlock = true)
+        {
+            if (unlock) AnswerPassword(); else AnswerPassword(cancel: true);
+            var f = new Form1();
+            f.Show();
+            Pump(300);
+            return f;
+        }
+
+        /// <summary>Ends a main window through its own exit path, so its timers stop.</summary>
+        public static void Stop(Form1 f)
+        {
+            if (f.IsDisposed) return;
+            f.exit = true;
+            f.Close();
+            foreach (Form form in Application.OpenForms.Cast<Form>().ToList()) form.Hide();
+            f.Dispose();
+        }
+
+        public static T Get<T>(object o, string name)
+        {
+            for (Type t = o.GetType(); t != null; t = t.BaseType)
+            {
+                FieldInfo fi = t.GetField(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic);
+                if (fi != null) return (T)fi.GetValue(o);
+            }
+            return default(T);
+        }
+
+        public static void Set(object o, string name, object value)
+        {
+            o.GetType().GetField(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).SetValue(o, value);
+        }
+
+        public static object Call(object o, string name, params object[] args)
+        {
+            try
+            {
+                return o.GetType().GetMethod(name, BindingFlags.Instance | BindingFlags.Static | BindingFlags.Public | BindingFlags.NonPublic).Invoke(o, args);
+            }
+            catch (TargetInvocationException e)
+            {
+                ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+                throw;
+            }
+        }
+
+        public static void Click(object form, string handler)
+        {
+            Call(form, handler, form, EventArgs.Empty);
+        }
+    }
+}

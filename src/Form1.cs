@@ -177,6 +177,8 @@ namespace PCTimeOut
 
             // Add NewPassword Dialog if absent
             First_Run_NewPass();
+            // A cancelled first run has closed the form; nothing more is started.
+            if (exit) { return; }
 
             // Start Tick
             timer_main.Tick += timer_main_Tick;
@@ -262,6 +264,8 @@ namespace PCTimeOut
        
         private void Form1_Shown(object sender, EventArgs e)
         {
+            // Mono raises Shown even for a form closed in Load by a cancelled first run.
+            if (exit) { return; }
             MainForm_Shown_Method();
         }
 

@@ -56,24 +56,30 @@ namespace PCTimeOut.Tests
                 catch (Exception e) { error = e; }
                 finally { answers.Clear(); done.Set(); }
             });
-            done.Wait();
+            if (!done.Wait(TimeSpan.FromSeconds(60)))
+                throw new TimeoutException("Still open: " + string.Join(", ", Application.OpenForms.Cast<Form>().Where(f => f.Visible).Select(f => f.GetType().Name)));
             if (error != null) ExceptionDispatchInfo.Capture(error).Throw();
         }
 
         static void Answer_Open_Forms()
         {
-            foreach (Form form in Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList())
+            List<Form> open = Application.OpenForms.Cast<Form>().Where(f => f.Visible).ToList();
+            Form box = open.FirstOrDefault(f => f.GetType().Name == "MessageBoxForm");
+            if (box != null)
+            {
+                // Message boxes are noted and closed first, so no test hangs on one.
+                MessageBoxes.Add(box.Text + ": " + Get<string>(box, "msgbox_text"));
+                box.Close();
+                return;
+            }
+            foreach (Form form in open)
             {
                 Func<Form, bool> answer = answers.FirstOrDefault(a => a(form));
                 if (answer != null)
                 {
+                    // One answer a tick; the next one waits until this one's dialog has reacted.
                     answers.Remove(answer);
-                }
-                else if (form.GetType().Name == "MessageBoxForm")
-                {
-                    // Unexpected message boxes are noted and closed, so no test hangs on one.
-                    MessageBoxes.Add(form.Text + ": " + string.Join(" ", form.Controls.Cast<Control>().Select(c => c.Text)) + Get<string>(form, "msgbox_text"));
-                    form.Close();
+                    return;
                 }
             }
         }
@@ -81,7 +87,7 @@ namespace PCTimeOut.Tests
         /// <summary>Queues one answer for the next open form of type T.</summary>
         public static void When<T>(Action<T> act) where T : Form
         {
-            answers.Add(f => { if (!(f is T)) return false; act((T)f); return true; });
+            answers.Add(f => { if (!(f is T)) return false; f.BeginInvoke((Action)(() => act((T)f))); return true; });
         }
 
         /// <summary>Types the password into the open password prompt and presses Verify (or Cancel).</summary>
@@ -93,6 +99,28 @@ namespace PCTimeOut.Tests
                 Get<TextBox>(p, "txtbx_Pass_Verify").Text = password;
                 Call(p, "btn_Pass_Verify_Click", p, EventArgs.Empty);
             });
+        }
+
+        /// <summary>Picks a file in the program's next open file dialog.</summary>
+        public static void AnswerFile(FileDialog dialog, string path)
+        {
+            answers.Add(f =>
+            {
+                if (!f.GetType().FullName.Contains("FileDialog")) return false;
+                f.BeginInvoke((Action)(() =>
+                {
+                    Get<ComboBox>(dialog, "fileNameComboBox").Text = path;
+                    Get<Button>(dialog, "openSaveButton").PerformClick();
+                }));
+                return true;
+            });
+        }
+
+        /// <summary>What the Windows stand-ins (lock, log off, shut down) recorded so far.</summary>
+        public static string StubCalls()
+        {
+            string log = Environment.GetEnvironmentVariable("PCTIMEOUT_STUB_LOG");
+            return System.IO.File.Exists(log) ? System.IO.File.ReadAllText(log) : "";
         }
 
         public static void Pump(int ms, Func<bool> until = null)

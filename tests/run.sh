@@ -7,10 +7,10 @@ gcc -shared -fPIC -o "$root/stubs/libuser32.so" "$root/stubs/user32.c"
 dotnet build "$root/tests" -nologo -v q
 
 export HOME=$(mktemp -d)
-export PATH="$root/stubs:$PATH" LD_LIBRARY_PATH="$root/stubs" MONO_IOMAP=all
-export http_proxy=http://127.0.0.1:8766
+export PATH="$root/stubs:$PATH" LD_LIBRARY_PATH="$root/stubs" MONO_IOMAP=all MONO_ENV_OPTIONS=--debug
+export http_proxy=http://127.0.0.1:8766 PCTIMEOUT_STUB_LOG="$HOME/stub-calls.log"
 csharp "$root/stubs/seed_registry.cs"
 python3 "$root/stubs/update_server.py" 2.5.0.0 8766 2>/dev/null &
 server=$!
 trap 'kill $server 2>/dev/null' EXIT
-dotnet test "$root/tests" --no-build -nologo
+dotnet test "$root/tests" --no-build -nologo "$@"

@@ -7,7 +7,7 @@ namespace PCTimeOut
 {
     public partial class LockScreen : Form
     {
-        private bool pause = false;
+        private bool pause = true;
         private bool unlocktoggle = false;
         private string whichtimer;
         private int warntime_session = 0;
@@ -31,7 +31,9 @@ namespace PCTimeOut
 
         public bool Pause_Enabled
         {
-            get { return pause; }
+            // Counting pauses while the lock screen is shown. Mono raises no VisibleChanged when a
+            // maximized form is hidden or shown again, so the visibility itself is read.
+            get { return Visible; }
             set { pause = value; }
         }
         public bool Unlock_Toggle
@@ -234,7 +236,8 @@ namespace PCTimeOut
         {
             // Only closes started by the user are cancelled. Closes from code or from Windows
             // shutting down still go through.
-            if (e.CloseReason == CloseReason.UserClosing)
+            // Mono reports the close that ends an unlocked dialog (DialogResult OK) as UserClosing too.
+            if (e.CloseReason == CloseReason.UserClosing && this.DialogResult != DialogResult.OK)
             {
                 e.Cancel = true;
             }

@@ -24,6 +24,7 @@ namespace PCTimeOut.Tests
         static readonly BlockingCollection<Action> queue = new BlockingCollection<Action>();
         static readonly List<Func<Form, bool>> answers = new List<Func<Form, bool>>();
         public static readonly List<string> MessageBoxes = new List<string>();
+        static readonly List<Form1> started = new List<Form1>();
 
         static Ui()
         {
@@ -54,7 +55,14 @@ namespace PCTimeOut.Tests
                     body();
                 }
                 catch (Exception e) { error = e; }
-                finally { answers.Clear(); done.Set(); }
+                finally
+                {
+                    // A failed test still ends its main windows, so their timers stop.
+                    foreach (Form1 f in started) Stop(f);
+                    started.Clear();
+                    answers.Clear();
+                    done.Set();
+                }
             });
             if (!done.Wait(TimeSpan.FromSeconds(60)))
                 throw new TimeoutException("Still open: " + string.Join(", ", Application.OpenForms.Cast<Form>().Where(f => f.Visible).Select(f => f.GetType().Name)));
@@ -85,9 +93,21 @@ namespace PCTimeOut.Tests
         }
 
         /// <summary>Queues one answer for the next open form of type T.</summary>
-        public static void When<T>(Action<T> act) where T : Form
+        public static void When<T>(Action<T> act, Func<T, bool> ready = null) where T : Form
         {
-            answers.Add(f => { if (!(f is T)) return false; f.BeginInvoke((Action)(() => act((T)f))); return true; });
+            answers.Add(f =>
+            {
+                if (!(f is T) || (ready != null && !ready((T)f))) return false;
+                f.BeginInvoke((Action)(() => act((T)f)));
+                return true;
+            });
+        }
+
+        /// <summary>Unlocks the lock screen of an ended timer with the password.</summary>
+        public static void AnswerLockScreen()
+        {
+            When<LockScreen>(l => Click(l, "btn_Resume_Click"), l => Get<Button>(l, "btn_Resume").Text == "Unlock");
+            AnswerPassword();
         }
 
         /// <summary>Types the password into the open password prompt and presses Verify (or Cancel).</summary>
@@ -150,6 +170,7 @@ namespace PCTimeOut.Tests
         {
             if (unlock) AnswerPassword(); else AnswerPassword(cancel: true);
             var f = new Form1();
+            started.Add(f);
             f.Show();
             Pump(300);
             return f;

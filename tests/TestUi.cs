@@ -126,7 +126,7 @@ namespace PCTimeOut.Tests
         {
             answers.Add(f =>
             {
-                if (!f.GetType().FullName.Contains("FileDialog")) return false;
+                if (f.GetType().Name != "DialogForm") return false;
                 f.BeginInvoke((Action)(() =>
                 {
                     Get<ComboBox>(dialog, "fileNameComboBox").Text = path;

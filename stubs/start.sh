@@ -14,7 +14,7 @@ exe="$root/src/bin/Debug/net48/PCTimeOut.exe"
 [ -f "$here/libuser32.so" ] || gcc -shared -fPIC -o "$here/libuser32.so" "$here/user32.c"
 csharp "$here/seed_registry.cs"
 # A window manager, as every Windows desktop has one: without it forms are never activated.
-xprop -root _NET_SUPPORTING_WM_CHECK 2>/dev/null | grep -q window || { openbox >/dev/null 2>&1 & sleep 1; }
+xprop -root _NET_SUPPORTING_WM_CHECK 2>/dev/null | grep -q "window id" || { openbox >/dev/null 2>&1 & sleep 1; }
 
 port=${PCTIMEOUT_UPDATE_PORT:-8765}
 python3 "$here/update_server.py" "${PCTIMEOUT_LATEST_VERSION:-1.0.0.0}" "$port" 2>/dev/null &

@@ -78,6 +78,7 @@ namespace PCTimeOut.Tests
                 Assert.Contains(MessageBoxes, m => m.Contains("Quota Timer is not currently Active"));
 
                 Click(l, "btn_Shutdown_Click");
+                Pump(2000, () => StubCalls().Contains("-s -t 4"));
                 Assert.Contains("shutdown.exe -s -t 4", StubCalls());
                 Assert.Contains(MessageBoxes, m => m.Contains("Shutting Down"));
             });

@@ -52,6 +52,8 @@ namespace PCTimeOut.Tests
                     }
                     answers.Clear();
                     MessageBoxes.Clear();
+                    stub_mark = 0;
+                    stub_mark = StubCalls().Length;
                     body();
                 }
                 catch (Exception e) { error = e; }
@@ -140,8 +142,10 @@ namespace PCTimeOut.Tests
         public static string StubCalls()
         {
             string log = Environment.GetEnvironmentVariable("PCTIMEOUT_STUB_LOG");
-            return System.IO.File.Exists(log) ? System.IO.File.ReadAllText(log) : "";
+            return System.IO.File.Exists(log) ? System.IO.File.ReadAllText(log).Substring(stub_mark) : "";
         }
+
+        static int stub_mark;
 
         public static void Pump(int ms, Func<bool> until = null)
         {

@@ -264,6 +264,7 @@ namespace PCTimeOut.Tests
                 Assert.Equal("after", Call(f, "Accesswindow_st_et"));
                 AnswerPassword(cancel: true);
                 Click(f, "btn_AccessWindow_Click");
+                Pump(2000, () => StubCalls().Contains("-s -t 4"));
                 Assert.Contains("shutdown.exe -s -t 4", StubCalls());
                 Assert.Equal("after", Left(f, "window"));
 

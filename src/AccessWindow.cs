@@ -166,7 +166,7 @@ namespace PCTimeOut
 
             // AccessWindow
             Controls.Add(grpbx_days);
-            action_buttons = DailyQuota.Page_Template(this, "Access Window : Allows the PC only between a start and an end time each day.", Action_CheckedChanged);
+            action_buttons = DailyQuota.Page_Template(this, "Access Window : Limits PC use to a start and an end time each day.", Action_CheckedChanged);
             Name = "AccessWindow";
             Text = "AccessWindow";
             grpbx_days.ResumeLayout(false);

@@ -113,10 +113,9 @@ namespace PCTimeOut
         }
 
         /// <summary>
-        /// The header and the four action buttons, in the Session page's layout; shared with the
-        /// Access Window page.
+        /// The Crimson header across the top of a page, as on the Session page.
         /// </summary>
-        internal static RadioButton[] Page_Template(Form page, string header, EventHandler action_changed)
+        internal static Label Header_Label(string header)
         {
             Label label1 = new Label();
             label1.BackColor = Color.Crimson;
@@ -130,6 +129,16 @@ namespace PCTimeOut
             label1.Text = header;
             label1.TextAlign = ContentAlignment.MiddleCenter;
             label1.UseMnemonic = false;
+            return label1;
+        }
+
+        /// <summary>
+        /// The header and the four action buttons, in the Session page's layout; shared with the
+        /// Access Window page.
+        /// </summary>
+        internal static RadioButton[] Page_Template(Form page, string header, EventHandler action_changed)
+        {
+            Label label1 = Header_Label(header);
 
             GroupBox actionBox = new GroupBox();
             actionBox.Font = new Font("Microsoft Sans Serif", 8.25F, FontStyle.Bold, GraphicsUnit.Point, 0);

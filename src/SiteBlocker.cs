@@ -16,22 +16,8 @@ namespace PCTimeOut
 
         private void InitializeComponent()
         {
-            label1 = new Label();
+            label1 = DailyQuota.Header_Label("Site Blocker");
             SuspendLayout();
-
-            // label1
-            label1.BackColor = Color.Crimson;
-            label1.FlatStyle = FlatStyle.Flat;
-            label1.Font = new Font("Verdana", 14F, FontStyle.Bold, GraphicsUnit.Pixel, 0);
-            label1.ForeColor = Color.MintCream;
-            label1.Location = new Point(0, 8);
-            label1.Margin = new Padding(0);
-            label1.Name = "label1";
-            label1.Size = new Size(709, 35);
-            label1.TabIndex = 0;
-            label1.Text = "Site Blocker";
-            label1.TextAlign = ContentAlignment.MiddleCenter;
-            label1.UseMnemonic = false;
 
             // SiteBlocker
             AutoScaleDimensions = new SizeF(6F, 13F);

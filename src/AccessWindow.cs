@@ -41,13 +41,7 @@ namespace PCTimeOut
         private void AccessWindow_Load()
         {
             f = Form1.Instance;
-            action = Settings.Default.AccessWindow_Action;
-            // Valid actions are 1 = PC lock, 2 = log off, 3 = shutdown and 4 = screen lock.
-            if (action < 1 || action > 4)
-            {
-                action = 4;
-            }
-            action_buttons[action - 1].Checked = true;
+            action = DailyQuota.Checked_Action(action_buttons, Settings.Default.AccessWindow_Action);
 
             time_values = Settings.Default.AccessWindow_Time_Values;
             days_enabled = Settings.Default.AccessWindow_Days;

@@ -46,13 +46,7 @@ namespace PCTimeOut
         private void DailyQuota_Load()
         {
             f = Form1.Instance;
-            action = Settings.Default.Quota_Action;
-            // Valid actions are 1 = PC lock, 2 = log off, 3 = shutdown and 4 = screen lock.
-            if (action < 1 || action > 4)
-            {
-                action = 4;
-            }
-            action_buttons[action - 1].Checked = true;
+            action = Checked_Action(action_buttons, Settings.Default.Quota_Action);
 
             total_times = Settings.Default.Quota_AllowedTime;
             days_enabled = Settings.Default.Quota_Days;
@@ -110,6 +104,17 @@ namespace PCTimeOut
                 Settings.Default.Quota_Action = action;
                 Settings.Default.Save();
             }
+        }
+
+        /// <summary>
+        /// Checks the button of a stored action and returns it. Valid actions are 1 = PC lock,
+        /// 2 = log off, 3 = shutdown and 4 = screen lock; anything else falls back to screen lock.
+        /// </summary>
+        internal static short Checked_Action(RadioButton[] buttons, short stored)
+        {
+            short action = (stored < 1 || stored > 4) ? (short)4 : stored;
+            buttons[action - 1].Checked = true;
+            return action;
         }
 
         /// <summary>

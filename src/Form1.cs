@@ -368,7 +368,6 @@ namespace PCTimeOut
                 NewPassword f = new NewPassword();
                 if (f.ShowDialog() == DialogResult.OK)
                 {
-                    Show();
                     Enable_Config();
                     // Stamps today so the next start takes the same-day path instead of resetting.
                     day_of_year = (short)(DateTime.Now.DayOfYear);
@@ -387,6 +386,8 @@ namespace PCTimeOut
                     }
 
                     Log("[Success] : A Password was Created Successfully.");
+                    // Last, as Mono raises Shown (and its password prompt) inside Show().
+                    Show();
                 }
 
                 else

@@ -27,6 +27,8 @@ namespace PCTimeOut
         {
             InitializeComponent();
             Instance = this;
+            timer_aw.Interval = 500;
+            timer_aw.Tick += AW_timer_Tick;
         }
 
         public bool Pause_Enabled
@@ -66,8 +68,6 @@ namespace PCTimeOut
             int cent_x = (int)((double)(btn_Resume.Location.X - btn_Shutdown.Location.X) * 0.45);
             gbx_ExtraTime.Location = new Point(cent_x, this.Size.Height - 170);
 
-            timer_aw.Interval = 500;
-            timer_aw.Tick += AW_timer_Tick;
             ResumeLayout();
         }
 
@@ -229,6 +229,10 @@ namespace PCTimeOut
                 // starts it again.
                 pause = false;
                 timer_aw.Stop();
+                // Mono's ShowDialog disables every open form, this one too while it is still open
+                // from a modeless Show, and then never shows it. Without its handle it is no
+                // longer open, as after a dialog, and opens modally again.
+                if (!Modal) { DestroyHandle(); }
             }
         }
 

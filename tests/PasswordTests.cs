@@ -20,7 +20,7 @@ namespace PCTimeOut.Tests
         }
 
         [Fact]
-        public void First_run_creates_the_password_stamps_the_day_and_starts_the_timers()
+        public void First_run_creates_the_password_stamps_the_day_starts_the_timers_and_a_cancelled_prompt_keeps_it_locked()
         {
             Run(() =>
             {
@@ -33,15 +33,18 @@ namespace PCTimeOut.Tests
                     Get<TextBox>(n, "txtbox_Hint").Text = "colour";
                     Fill_NewPassword(n, "new1", "new1");
                 });
-                AnswerPassword("new1");
+                // Cancel on the password prompt that follows keeps the settings locked.
                 Form1 f = Start(unlock: false);
                 Pump(1500);
                 Assert.Equal("new1", Encoding.Default.GetString(Settings.Default.Password));
                 Assert.Equal("colour", Settings.Default.Pass_Hint);
                 Assert.Equal(DateTime.Now.DayOfYear, Settings.Default.DayOfYear);
                 Assert.True(Get<System.Windows.Forms.Timer>(f, "timer_main").Enabled);
-                Assert.True(Get<Panel>(f, "panel_left").Enabled);
+                Assert.False(Get<Panel>(f, "panel_left").Enabled);
                 Assert.Single(MessageBoxes, m => m.StartsWith("Reminder"));
+                AnswerPassword("new1");
+                Click(f, "btn_Unlock_Click");
+                Assert.True(Get<Panel>(f, "panel_left").Enabled);
                 Stop(f);
             });
         }

@@ -102,7 +102,7 @@ namespace PCTimeOut.Tests
         }
 
         [Fact]
-        public void Warn_time_opens_the_lock_screen_that_pauses_and_resumes()
+        public void Lock_screen_shown_by_warn_time_or_pause_resumes_and_still_locks_at_the_end()
         {
             Run(() =>
             {
@@ -131,6 +131,12 @@ namespace PCTimeOut.Tests
                 Assert.True(l.Visible);
                 Assert.True(l.Pause_Enabled);
                 Click(l, "btn_Resume_Click");
+
+                // The screen shown modeless and hidden again still opens modally at the end.
+                AnswerLockScreen();
+                Near_End(f, "session", 1);
+                Pump(3000, () => MessageBoxes.Any());
+                Assert.Contains(MessageBoxes, m => m.Contains("Session Timer was Reset"));
                 Stop(f);
             });
         }

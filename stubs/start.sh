@@ -6,6 +6,8 @@
 # (default 1.0.0.0, the program's own); PCTIMEOUT_STUB_LOG names a file where the lock and
 # shutdown stand-ins record their calls.
 set -e
+# The program needs administrator rights; here root is the administrator, and Mono cannot elevate.
+[ "$(id -u)" = 0 ] || { echo "PC TimeOut needs administrator rights: start it as root." >&2; exit 1; }
 here=$(cd "$(dirname "$0")" && pwd)
 root=$(dirname "$here")
 exe="$root/src/bin/Debug/net48/PCTimeOut.exe"

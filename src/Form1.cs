@@ -506,7 +506,13 @@ namespace PCTimeOut
                     session_tick_enabled = true;
                 }
 
-                if (quota_enable == true)
+                if (quota_enable == true && !f_quota.days_enabled.Contains(day_of_the_week))
+                {
+                    // The quota button's own day check shows "Today is Disabled" and starts nothing.
+                    quota_enable = false;
+                    btn_Quota_Click(this, EventArgs.Empty);
+                }
+                else if (quota_enable == true)
                 {
                     timeused_quota = Properties.Settings.Default.Quota_timedepleted;
                     int[] times = Properties.Settings.Default.Quota_AllowedTime;
@@ -717,6 +723,7 @@ namespace PCTimeOut
                 timer_save.Dispose();
 
                 // Saving first makes the backup copy below hold the latest used times.
+                Save_Settings(this, null);
                 Properties.Settings.Default.Save();
 
                 try

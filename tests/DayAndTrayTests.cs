@@ -85,7 +85,7 @@ namespace PCTimeOut.Tests
         }
 
         [Fact]
-        public void Same_day_restart_restores_used_time_and_an_ended_quota_asks_the_password_first()
+        public void Same_day_restart_restores_used_time_skips_an_unchecked_day_and_an_ended_quota_asks_the_password_first()
         {
             Run(() =>
             {
@@ -97,6 +97,17 @@ namespace PCTimeOut.Tests
                 Form1 f = Start();
                 Assert.True(f.Session_Enabled);
                 Assert.InRange(f.Session_UsedTime, 100, 102);
+                Stop(f);
+
+                // An enabled quota does not count on a day unchecked on its page.
+                Settings.Default.Session_Enabled = false;
+                Settings.Default.Quota_Enabled = true;
+                Settings.Default.Quota_AllowedTime = Enumerable.Repeat(7200, 7).ToArray();
+                Settings.Default.Quota_Days = DailyQuota.week_days.Select(d => d == DateTime.Now.DayOfWeek.ToString() ? "disabled" : d).ToArray();
+                f = Start();
+                Assert.Equal("Today is Disabled", Get<Label>(f, "lbl_timeleft_quota").Text);
+                Pump(1200);
+                Assert.Equal(0, f.Quota_UsedTime);
                 Stop(f);
 
                 Settings.Default.Quota_Ended = true;

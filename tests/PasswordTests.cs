@@ -120,7 +120,7 @@ namespace PCTimeOut.Tests
         }
 
         [Fact]
-        public void Close_with_the_password_saves_the_settings_writes_the_backup_and_logs_the_exit()
+        public void Close_with_the_password_saves_the_used_times_writes_the_backup_and_logs_the_exit()
         {
             Run(() =>
             {
@@ -129,7 +129,9 @@ namespace PCTimeOut.Tests
                 string config = Get<string>(f, "userconfig_filepath");
                 string log = Path.Combine(Path.GetDirectoryName(config), "log.txt");
                 File.Delete(config + ".backup");
-                Settings.Default.Session_timedepleted = 1234;
+                Click(f, "btn_Session_Click");
+                Click(f, "btn_Quota_Click");
+                Pump(2200);
 
                 AnswerPassword("wrong");
                 When<PasswordVerify>(p => Click(p, "btn_PassVerify_Cancel_Click"));
@@ -143,9 +145,15 @@ namespace PCTimeOut.Tests
                 Application.Run(f);
                 Assert.True(f.exit);
                 Assert.True(File.Exists(config + ".backup"));
-                Settings.Default.Reload();
-                Assert.Equal(1234, Settings.Default.Session_timedepleted);
                 Assert.Contains("Application Exited Out Successfully.", File.ReadAllText(log));
+
+                // The used times at Close, not those of the last two-minute save, come back.
+                int session = f.Session_UsedTime, quota = f.Quota_UsedTime;
+                Assert.True(session >= 2 && quota >= 2);
+                Settings.Default.Reload();
+                f = Start();
+                Assert.InRange(f.Session_UsedTime, session, session + 1);
+                Assert.InRange(f.Quota_UsedTime, quota, quota + 1);
             });
         }
 

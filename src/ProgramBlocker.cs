@@ -94,7 +94,7 @@ namespace PCTimeOut
                     // If the System subkey is missing it is created in the else branch. The click
                     // handler opens it with OpenSubKey, which returns null for a missing key, so
                     // this creation is its precondition.
-                    if ((regkey.GetSubKeyNames()).Contains("System"))
+                    if ((regkey.GetSubKeyNames()).Contains("System", StringComparer.OrdinalIgnoreCase))
                     {
                         subKey = @"Software\Microsoft\Windows\CurrentVersion\Policies\System";
                         regkey = Registry.CurrentUser.OpenSubKey(subKey, true);
@@ -144,7 +144,7 @@ namespace PCTimeOut
                     subKey = @"Software\Policies\Microsoft\Windows";
                     regkey = Registry.CurrentUser.OpenSubKey(subKey, true);
 
-                    if ((regkey.GetSubKeyNames()).Contains("System"))
+                    if ((regkey.GetSubKeyNames()).Contains("System", StringComparer.OrdinalIgnoreCase))
                     {
                         subKey = @"Software\Policies\Microsoft\Windows\System";
                         regkey = Registry.CurrentUser.OpenSubKey(subKey, true); // Can't be Opened as Read Only. So trying to open as writeable.
@@ -475,8 +475,8 @@ namespace PCTimeOut
             }
         }
         /// <summary>
-        /// Rebuilds both arrays from what remains. Paths keep their array order, while names take
-        /// the list view order. The pairs line up only while those two orders match.
+        /// Rebuilds both arrays from what remains, names and paths both in array order, so each
+        /// name keeps its path.
         /// </summary>
         private void btn_Remove_Click(object sender, EventArgs e)
         {
@@ -484,10 +484,11 @@ namespace PCTimeOut
             {
                 foreach (ListViewItem item in lv_programlist.SelectedItems)
                 {
-                    // item.Index becomes -1 once the item is removed, so the slots must be cleared
-                    // before item.Remove().
-                    block_list[item.Index] = null;
-                    block_list_paths[item.Index] = null;
+                    // The list view sorts by name, so the item's slot in the arrays is found by its
+                    // name, not by its place in the list.
+                    int slot = Array.IndexOf(block_list, item.Text);
+                    block_list[slot] = null;
+                    block_list_paths[slot] = null;
                     if (isAdmin)
                     {
                         if (File.Exists(save_path + string.Format(@"\{0}.bmp", item.Name)))
@@ -521,9 +522,9 @@ namespace PCTimeOut
                 block_list_paths = new_paths;
 
                 counter = 0;
-                foreach (ListViewItem item in lv_programlist.Items)
+                foreach (string name in block_list.Where(entry => !string.IsNullOrEmpty(entry)))
                 {
-                    new_list[counter] = item.Text;
+                    new_list[counter] = name;
                     counter++;
                 }
                 block_list = new_list;
@@ -564,8 +565,9 @@ namespace PCTimeOut
                 {
                     if (item.Text.Contains(app_name))
                     {
-                        block_list[item.Index] = null;
-                        block_list_paths[item.Index] = null;
+                        int slot = Array.IndexOf(block_list, item.Text);
+                        block_list[slot] = null;
+                        block_list_paths[slot] = null;
                         item.Remove();
 
                         if (isAdmin)
@@ -579,8 +581,7 @@ namespace PCTimeOut
                 }
             }
 
-            // Same rebuild as in btn_Remove_Click. Paths follow array order and names follow list
-            // view order.
+            // Same rebuild as in btn_Remove_Click, names and paths both in array order.
             short count = (short)lv_programlist.Items.Count;
             string[] new_list = new string[count];
             string[] new_paths = new string[count];
@@ -603,9 +604,9 @@ namespace PCTimeOut
 
 
             counter = 0;
-            foreach (ListViewItem item in lv_programlist.Items)
+            foreach (string name in block_list.Where(entry => !string.IsNullOrEmpty(entry)))
             {
-                new_list[counter] = item.Text;
+                new_list[counter] = name;
                 counter++;
             }
             block_list = new_list;

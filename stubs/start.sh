@@ -24,4 +24,4 @@ server=$!
 trap 'kill $server 2>/dev/null' EXIT
 
 PATH="$here:$PATH" LD_LIBRARY_PATH="$here${LD_LIBRARY_PATH:+:$LD_LIBRARY_PATH}" \
-    http_proxy="http://127.0.0.1:$port" MONO_IOMAP=all mono "$exe" "$@"
+    http_proxy="http://127.0.0.1:$port" mono "$exe" "$@"

@@ -60,7 +60,7 @@ namespace PCTimeOut.Tests
                 Assert.Contains("must not exceed 30", MessageBoxes[2]);
                 Assert.Equal(new[] { "game" }, Settings.Default.Blocked_Programs);
 
-                for (int i = 29; i > 0; i--) list.Items.RemoveAt(i);
+                foreach (ListViewItem filler in list.Items.Cast<ListViewItem>().Where(i => i.Text.StartsWith("filler")).ToList()) filler.Remove();
                 list.Items[0].Selected = true;
                 Click(page, "btn_Remove_Click");
                 Assert.Empty(Settings.Default.Blocked_Programs);
@@ -71,6 +71,19 @@ namespace PCTimeOut.Tests
                 Click(page, "btn_ClearAll_Click");
                 Assert.Empty(Settings.Default.Blocked_Programs);
                 Assert.Empty(Settings.Default.Blocked_Program_Paths);
+
+                // The list is sorted by name: removing the first one shown keeps the other's
+                // name and path, and after a restart each program has its saved icon again.
+                string zeta = Temp_File("zeta.exe"), alpha = Temp_File("alpha.exe"), mid = Temp_File("mid.exe");
+                foreach (string program in new[] { zeta, alpha, mid }) { AnswerFile(dialog, program); Click(page, "btn_Add_Click"); }
+                list.Items[0].Selected = true;
+                Click(page, "btn_Remove_Click");
+                Assert.Equal(new[] { "zeta", "mid" }, Settings.Default.Blocked_Programs);
+                Assert.Equal(new[] { zeta, mid }, Settings.Default.Blocked_Program_Paths);
+                Stop(f);
+                f = Start();
+                list = Get<ListView>(Page<ProgramBlocker>(f, 6, "f_programblocker"), "lv_programlist");
+                Assert.Equal(new[] { "mid", "zeta" }, list.Items.Cast<ListViewItem>().Select(i => i.ImageKey));
             });
         }
 
@@ -126,7 +139,18 @@ namespace PCTimeOut.Tests
                 Assert.Equal(0, Policy(cmd, "DisableCMD"));
                 Click(page, "btn_TaskManagerDisable_Click");
                 Assert.Equal(1, Policy(task, "DisableTaskMgr"));
+
+                // Both blocks are read back at the next start, and one press unblocks each.
+                Click(page, "btn_CmdDisable_Click");
+                Stop(f);
+                f = Start();
+                page = Page<ProgramBlocker>(f, 6, "f_programblocker");
+                Assert.Equal("Unblock", Get<Button>(f, "btn_TaskMngr").Text);
+                Assert.Equal("Unblock", Get<Button>(page, "btn_CmdDisable").Text);
                 Click(page, "btn_TaskManagerDisable_Click");
+                Click(page, "btn_CmdDisable_Click");
+                Assert.Equal(0, Policy(task, "DisableTaskMgr"));
+                Assert.Equal(0, Policy(cmd, "DisableCMD"));
             });
         }
 

@@ -7,7 +7,7 @@ gcc -shared -fPIC -o "$root/stubs/libuser32.so" "$root/stubs/user32.c"
 dotnet build "$root/tests" -nologo -v q
 
 export HOME=$(mktemp -d)
-export PATH="$root/stubs:$PATH" LD_LIBRARY_PATH="$root/stubs" MONO_IOMAP=all MONO_ENV_OPTIONS=--debug
+export PATH="$root/stubs:$PATH" LD_LIBRARY_PATH="$root/stubs" MONO_ENV_OPTIONS=--debug
 export http_proxy=http://127.0.0.1:8766 PCTIMEOUT_STUB_LOG="$HOME/stub-calls.log"
 csharp "$root/stubs/seed_registry.cs"
 # A window manager, as every Windows desktop has one: without it forms are never activated.

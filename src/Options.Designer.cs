@@ -110,7 +110,7 @@ namespace PCTimeOut
             this.Warn_Time.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.Warn_Time.Font = new System.Drawing.Font("Segoe UI", 27F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
             this.Warn_Time.Location = new System.Drawing.Point(15, 38);
-            this.Warn_Time.Maximum = new decimal(new int[] { 800, 0, 0, 0 });
+            this.Warn_Time.Maximum = new decimal(new int[] { 546, 0, 0, 0 });
             this.Warn_Time.Name = "Warn_Time";
             this.Warn_Time.Size = new System.Drawing.Size(100, 43);
             this.Warn_Time.TabIndex = 3;
@@ -284,6 +284,7 @@ namespace PCTimeOut
             this.VerificationTimer.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
             this.VerificationTimer.Font = new System.Drawing.Font("Segoe UI", 27F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Pixel, ((byte)(0)));
             this.VerificationTimer.Location = new System.Drawing.Point(15, 38);
+            this.VerificationTimer.Maximum = new decimal(new int[] { 300, 0, 0, 0 });
             this.VerificationTimer.Minimum = new decimal(new int[] { 30, 0, 0, 0 });
             this.VerificationTimer.Name = "VerificationTimer";
             this.VerificationTimer.Size = new System.Drawing.Size(100, 43);

@@ -80,7 +80,7 @@ namespace PCTimeOut
             // For example, 1 h 45 min gives 3600 + 2700 = 6300 seconds.
             for (int i = 0; i < 7; i++)
             {
-                total_times[i] = (int)day_hours[i].Value * 3600 + (int)day_minutes[i].Value * 60;
+                total_times[i] = (int)Typed_Value(day_hours[i]) * 3600 + (int)Typed_Value(day_minutes[i]) * 60;
                 days_enabled[i] = day_checks[i].Checked ? week_days[i] : "disabled";
             }
             Save_Quota();
@@ -115,6 +115,21 @@ namespace PCTimeOut
             short action = (stored < 1 || stored > 4) ? (short)4 : stored;
             buttons[action - 1].Checked = true;
             return action;
+        }
+
+        /// <summary>
+        /// The value a page saves from a box: the number it shows, within its limits, as the
+        /// Value getter gives it after a typed edit. Mono counts a typed edit as none when it comes
+        /// after the box set its own text to the text it already showed, and keeps the old Value.
+        /// </summary>
+        internal static decimal Typed_Value(NumericUpDown box)
+        {
+            decimal typed;
+            if (decimal.TryParse(box.Text, out typed))
+            {
+                box.Value = Math.Min(Math.Max(typed, box.Minimum), box.Maximum);
+            }
+            return box.Value;
         }
 
         /// <summary>

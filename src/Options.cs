@@ -159,7 +159,7 @@ namespace PCTimeOut
         private void btn_Warn_Change_Click(object sender, EventArgs e)
         {
             //sets the warning timer in minutes
-            short mins = (short)Warn_Time.Value;
+            short mins = (short)DailyQuota.Typed_Value(Warn_Time);
             // This converts minutes back to seconds for storage. For example, 10 becomes 600.
             PCTimeOut.Properties.Settings.Default.Warn_Time = (short)(mins * 60);
             PCTimeOut.Properties.Settings.Default.Save();
@@ -193,7 +193,7 @@ namespace PCTimeOut
 
         private void btn_VerificationTimer_Click(object sender, EventArgs e)
         {
-            short pass_timer = (short)VerificationTimer.Value;
+            short pass_timer = (short)DailyQuota.Typed_Value(VerificationTimer);
             PCTimeOut.Properties.Settings.Default.PassVerification_Time = pass_timer;
             PCTimeOut.Properties.Settings.Default.Save();
             MessageBox.Show(this, "Verification Time Limit has been changed.", "Success", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -202,8 +202,8 @@ namespace PCTimeOut
 
         private void Warn_Time_KeyUp(object sender, KeyEventArgs e)
         {
-            // This keeps the value within 0 to 720 minutes, below the box's own 800 maximum. A
-            // value of 0 means the warning is off.
+            // The box's own maximum, 546 minutes, is lower still: its seconds must fit the stored
+            // short (546 * 60 = 32760). A value of 0 means the warning is off.
             if (Warn_Time.Value < 0) { Warn_Time.Value = 0; }
             else if (Warn_Time.Value > 720) { Warn_Time.Value = 720; }
         }

@@ -130,8 +130,8 @@ namespace PCTimeOut
         }
         internal int Create_Session()
         {
-            hour = (short) session_Hours.Value;
-            minutes = (short) session_Minutes.Value;
+            hour = (short) DailyQuota.Typed_Value(session_Hours);
+            minutes = (short) DailyQuota.Typed_Value(session_Minutes);
             // Both the pair and the derived total are stored so Session_Load can cross-check them
             // on the next load.
             time_values = new int[] { hour, minutes };

@@ -176,15 +176,19 @@ namespace PCTimeOut.Tests
                 Assert.Contains("Your password has changed", MessageBoxes[0]);
                 Assert.Contains("Password was not changed", MessageBoxes[1]);
 
+                // The largest warn time the box takes, and a verification time over 100, are
+                // saved as shown and shown again after a restart.
                 var warn = Get<NumericUpDown>(page, "Warn_Time");
-                warn.Value = 750;
-                Assert.Equal(720m, warn.Value);
-                warn.Value = 5;
+                warn.Value = warn.Maximum;
                 Click(page, "btn_Warn_Change_Click");
-                Assert.Equal(300, Settings.Default.Warn_Time);
-                Get<NumericUpDown>(page, "VerificationTimer").Value = 45;
+                Assert.Equal((int)warn.Maximum * 60, Settings.Default.Warn_Time);
+                Get<NumericUpDown>(page, "VerificationTimer").Value = 200;
                 Click(page, "btn_VerificationTimer_Click");
-                Assert.Equal(45, Settings.Default.PassVerification_Time);
+                Assert.Equal(200, Settings.Default.PassVerification_Time);
+                Stop(f);
+                page = Page<Options>(Start(unlock: false), 7, "f_options");
+                Assert.Equal(warn.Maximum, Get<NumericUpDown>(page, "Warn_Time").Value);
+                Assert.Equal(200m, Get<NumericUpDown>(page, "VerificationTimer").Value);
             });
         }
 

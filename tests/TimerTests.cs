@@ -18,6 +18,12 @@ namespace PCTimeOut.Tests
             Set(f, "timeused_" + which, Get<int>(f, "allowed_time_" + which) - seconds_left);
         }
 
+        /// <summary>Types into a number box's own text field, as a person does.</summary>
+        static void Type(Form page, string box, string text)
+        {
+            Get<NumericUpDown>(page, box).Controls.OfType<TextBox>().Single().Text = text;
+        }
+
         [Fact]
         public void Session_page_saves_hours_minutes_and_the_action_within_its_limits()
         {
@@ -39,6 +45,16 @@ namespace PCTimeOut.Tests
                 Assert.Equal(0m, Get<NumericUpDown>(page, "session_Minutes").Value);
                 Get<NumericUpDown>(page, "session_Hours").Value = 0;
                 Assert.Equal(15m, Get<NumericUpDown>(page, "session_Minutes").Value);
+
+                // Typed numbers count as the boxes show them, each time Save is pressed.
+                Type(page, "session_Hours", "2");
+                Type(page, "session_Minutes", "45");
+                Click(page, "btn_Save_Click");
+                Assert.Equal(9900, Settings.Default.Session_AllowedTime);
+                Type(page, "session_Hours", "0");
+                Type(page, "session_Minutes", "5");
+                Click(page, "btn_Save_Click");
+                Assert.Equal(900, Settings.Default.Session_AllowedTime);
 
                 // A stored pair that does not match the stored seconds falls back to 30 minutes.
                 Settings.Default.Session_Time_Values = new[] { 1, 0 };

@@ -1089,6 +1089,8 @@ namespace PCTimeOut
                 case 1:
                     SuspendLayout();
                     if (panel_Content.Visible == true) { panel_Content.Hide(); }
+                    btn_TaskMngr.Text = f_programblocker.task_mnger_disabled ? "Unblock" : "Block";
+                    btn_TaskMngr.Image = f_programblocker.task_mnger_disabled ? Properties.Resources.cancel_32 : Properties.Resources.check_3_32;
                     panel_overview.Show();
                     ResumeLayout();
                     break;
@@ -1802,9 +1804,8 @@ namespace PCTimeOut
 
         private void btn_TaskMngr_Click(object sender, EventArgs e)
         {
-            // Both branches call the same handler on the blocker page, which keeps its own state.
-            // This flag stays in step only because both start from task_mnger_disabled at load.
-            task_manager_disabled = !task_manager_disabled;
+            // Both branches call the same handler on the blocker page, whose flag both buttons flip.
+            task_manager_disabled = !f_programblocker.task_mnger_disabled;
             if (task_manager_disabled == false)
             {
                 btn_TaskMngr.Text = "Block";

@@ -129,10 +129,19 @@ namespace PCTimeOut.Tests
                 Click(f, "btn_TaskMngr_Click");
                 Assert.Equal(1, Policy(task, "DisableTaskMgr"));
                 Assert.Equal("Unblock", Get<Button>(f, "btn_TaskMngr").Text);
+
+                // An unblock on the blocker page shows on the General page, whose button then blocks.
+                ProgramBlocker page = Page<ProgramBlocker>(f, 6, "f_programblocker");
+                Click(page, "btn_TaskManagerDisable_Click");
+                Assert.Equal(0, Policy(task, "DisableTaskMgr"));
+                Call(f, "Load_Content", 1);
+                Assert.Equal("Block", Get<Button>(f, "btn_TaskMngr").Text);
+                Click(f, "btn_TaskMngr_Click");
+                Assert.Equal(1, Policy(task, "DisableTaskMgr"));
+                Assert.Equal("Unblock", Get<Button>(f, "btn_TaskMngr").Text);
                 Click(f, "btn_TaskMngr_Click");
                 Assert.Equal(0, Policy(task, "DisableTaskMgr"));
 
-                ProgramBlocker page = Page<ProgramBlocker>(f, 6, "f_programblocker");
                 Click(page, "btn_CmdDisable_Click");
                 Assert.Equal(1, Policy(cmd, "DisableCMD"));
                 Click(page, "btn_CmdDisable_Click");

@@ -297,8 +297,8 @@ namespace PCTimeOut
                 }
             }
 
-            // Log File
-            log_filepath = userconfig_filepath.Remove(userconfig_filepath.Length - 11, 11) + "log.txt";
+            // Log File: none without a settings path, and File.Exists(null) is false.
+            log_filepath = userconfig_filepath == null ? null : userconfig_filepath.Remove(userconfig_filepath.Length - 11, 11) + "log.txt";
             if (File.Exists(log_filepath))
             {
                 string[] s1 = File.ReadAllLines(log_filepath);
@@ -459,13 +459,15 @@ namespace PCTimeOut
                             if (accesswindow_ended == true)
                             {
                                 Log("[Warning] : Access Window time remains expired. Performing saved action to the PC.");
-                                f_actions.Perform(window_action);
+                                window_action_method();
                             }
 
                             else if (quota_ended == true)
                             {
                                 Log("[Warning] : Quota time remains expired. Performing saved action to the PC.");
                                 f_actions.Perform(quota_action);
+                                // The lock screen (4) comes from the quota's own tick, which ends it again at once.
+                                quota_tick_enabled = quota_action == 4;
                             }
                         }
             }
@@ -572,7 +574,13 @@ namespace PCTimeOut
                     quota_tick_enabled = true;
                 }
 
-                if (accesswindow_enable == true)
+                if (accesswindow_enable == true && !Properties.Settings.Default.AccessWindow_Days.Contains(day_of_the_week))
+                {
+                    // The access window button's own day check shows "Today is Disabled" and starts nothing.
+                    accesswindow_enable = false;
+                    btn_AccessWindow_Click(this, EventArgs.Empty);
+                }
+                else if (accesswindow_enable == true)
                 {
                     string time_chk = Accesswindow_st_et();
                     if (time_chk == "success")
@@ -637,19 +645,19 @@ namespace PCTimeOut
                 // Cleared first because the click handler inverts the flag. The toggle then ends
                 // on enabled and reloads the allowance with used time back at zero.
                 session_enable = false;
-                btn_Session.PerformClick();
+                btn_Session_Click(this, EventArgs.Empty);
             }
 
             if (Properties.Settings.Default.Quota_Enabled == true)
             {
                 quota_enable = false;
-                btn_Quota.PerformClick();
+                btn_Quota_Click(this, EventArgs.Empty);
             }
 
             if (Properties.Settings.Default.AccessWindow_Enabled == true)
             {
                 accesswindow_enable = false;
-                btn_AccessWindow.PerformClick();
+                btn_AccessWindow_Click(this, EventArgs.Empty);
             }
 
             Log("[Success] : A New Day has started Successfully.");
@@ -1396,9 +1404,9 @@ namespace PCTimeOut
                 Properties.Settings.Default.AccessWindow_Enabled = true;
                 Properties.Settings.Default.Save();
 
-                // Runs before the day list is checked, so being outside today's hours prompts even
-                // when today is not among the enabled days.
-                string time_chk = Accesswindow_st_et();
+                // Today's hours are checked only on an enabled day; any other day takes the success
+                // branch below, which shows "Today is Disabled" and starts nothing.
+                string time_chk = Properties.Settings.Default.AccessWindow_Days.Contains(day_of_the_week) ? Accesswindow_st_et() : "success";
                 string[] list = Properties.Settings.Default.AccessWindow_Days;
                 if (time_chk == "success")
                 {
@@ -1733,7 +1741,7 @@ namespace PCTimeOut
                     accesswindow_enable = true;
                     // The flag is set to true so the click handler's toggle switches the access
                     // window off. That is what the message below reports.
-                    btn_AccessWindow.PerformClick();
+                    btn_AccessWindow_Click(this, EventArgs.Empty);
                     window_action_safetorun = true; //Set back to original state
                     MessageBox.Show("Success : Access Window Timer was Disabled after allowed time had ended.",
                         "Notification",
@@ -2042,7 +2050,7 @@ namespace PCTimeOut
                             {
                                 app_name = proc.ProcessName;
                                 // Reading MainModule can throw for processes the current user
-                                // cannot inspect. That falls to the catch below and shows the
+                                // cannot inspect. That falls to the catch below and logs the
                                 // message, and no kill is attempted.
                                 try
                                 {
@@ -2086,7 +2094,8 @@ namespace PCTimeOut
 
                                 catch (Exception ex)
                                 {
-                                    MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                    // Logged, not shown: a modal box would let the next ticks in, each opening another.
+                                    Log(string.Format("[Error] : Program Blocker could not check [ {0} ]. {1}", app_name, ex.Message));
                                 }
                             }
                         }
@@ -2129,10 +2138,10 @@ namespace PCTimeOut
                 currentday_remainingtime--;
             }
 
-            // End of Day - Reset All
-            if (currentday_remainingtime <= 0)
+            // End of Day - Reset All. The date is read too, as no tick comes while the PC sleeps.
+            if (currentday_remainingtime <= 0 || DateTime.Now.DayOfYear != day_of_year)
             {
-                // NewDay_Function recomputes the count, so this fires once per day.
+                // NewDay_Function recomputes the count and the day, so this fires once per day.
                 NewDay_Function();
                 MessageBox.Show("A New Day Has Started.", "Update", MessageBoxButtons.OK, MessageBoxIcon.Information);
             }
@@ -2195,12 +2204,12 @@ namespace PCTimeOut
                 allowed_time_session = allowed_time_session + extratime_seconds;
                 Log("[Success] : Extra Time was added to Session.");
                 // Auto adjust time if extra time exceeds Daily Allowed Time
-                if (allowed_time_session > currentday_remainingtime)
+                if (allowed_time_session > timeused_session + currentday_remainingtime)
                 {
-                    // Caps the whole allowance, used part included, at the seconds left today.
-                    // Example: at 22:00 with allowed 7200, adding 3600 gives 10800, which is cut
-                    // to 7200.
-                    allowed_time_session = currentday_remainingtime;
+                    // Caps what is left of the allowance at the seconds left today. Example: at
+                    // 22:00 with 7200 allowed and 5000 used, adding 7200 gives 14400, which is cut
+                    // to 5000 + 7200 = 12200.
+                    allowed_time_session = timeused_session + currentday_remainingtime;
                     pgrsbar_Session.Maximum = allowed_time_session;
                     message = "Success: Extra Time was adjusted to not Exceeded remaining time for the day.";
                 }
@@ -2222,9 +2231,9 @@ namespace PCTimeOut
                 allowed_time_quota = allowed_time_quota + extratime_seconds;
                 Log("[Success] : Extra Time was added to Quota.");
                 // Auto adjust time if extra time exceeds Daily Allowed Time
-                if (allowed_time_quota > currentday_remainingtime)
+                if (allowed_time_quota > timeused_quota + currentday_remainingtime)
                 {
-                    allowed_time_quota = currentday_remainingtime;
+                    allowed_time_quota = timeused_quota + currentday_remainingtime;
                     pgrsbar_Quota.Maximum = allowed_time_quota;
                     message = "Success: Extra Time was adjusted to not Exceeded remaining time for the day.";
                 }
@@ -2245,9 +2254,9 @@ namespace PCTimeOut
                 allowed_time_window = allowed_time_window + extratime_seconds;
                 Log("[Success] : Extra Time was added to Access Window.");
                 // Auto adjust time if extra time exceeds Daily Allowed Time
-                if (allowed_time_window > currentday_remainingtime)
+                if (allowed_time_window > timeused_window + currentday_remainingtime)
                 {
-                    allowed_time_window = currentday_remainingtime;
+                    allowed_time_window = timeused_window + currentday_remainingtime;
                     pgrsbar_Window.Maximum = allowed_time_window;
                     message = "Success: Extra Time was adjusted to not Exceeded remaining time for the day.";
                 }
@@ -2343,7 +2352,7 @@ namespace PCTimeOut
 
         private void btn_viewlog_Click(object sender, EventArgs e)
         {
-            log_filepath = userconfig_filepath.Remove(userconfig_filepath.Length - 11, 11) + "log.txt";
+            log_filepath = userconfig_filepath == null ? null : userconfig_filepath.Remove(userconfig_filepath.Length - 11, 11) + "log.txt";
             if (File.Exists(log_filepath))
             {
                 // Opens the log with the program associated with .txt files.

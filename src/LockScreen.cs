@@ -96,9 +96,9 @@ namespace PCTimeOut
             string image = Properties.Settings.Default.Custom_Image;
             if (image != null && image != "")
             {
-                // Substring test, so the path need only contain ".png" or ".jpg". Anything else
-                // falls back to the built-in image.
-                if (image.Contains(".png") || image.Contains(".jpg"))
+                // Substring test in any case, so the path need only contain ".png", ".jpg" or
+                // ".jpeg". Anything else falls back to the built-in image.
+                if (image.ToLower().Contains(".png") || image.ToLower().Contains(".jpg") || image.ToLower().Contains(".jpeg"))
                 {
                     pic_lockscreen.ImageLocation = Properties.Settings.Default.Custom_Image;
                     pic_lockscreen.SizeMode = PictureBoxSizeMode.StretchImage;
@@ -167,6 +167,14 @@ namespace PCTimeOut
                     if ((f.Quota_Enabled && warntime_accesswindow < warntime_quota) || (f.Session_Enabled && warntime_accesswindow < warntime_session))
                     {
                         timer_aw.Start();
+                    }
+                    else if (f.Quota_Enabled)
+                    {
+                        lbl_warn.Text = string.Format("Warning : You have [ {0} ] in Quota Time left!", f.Quota_TimeLeft_String);
+                    }
+                    else
+                    {
+                        lbl_warn.Text = string.Format("Warning : You have [ {0} ] in Session Time left!", f.Session_TimeLeft_String);
                     }
                 }
                 else if (f.Window_Enabled)

@@ -33,9 +33,9 @@ namespace PCTimeOut
                 {
                     try
                     {
-                        // The wait is read from the second argument wherever -t appears; a
-                        // missing, non-numeric or out-of-range value falls back to 1000 ms.
-                        delay_time = Convert.ToUInt16(args[1]);
+                        // The wait is read from the argument after -t; a missing, non-numeric
+                        // or out-of-range value falls back to 1000 ms.
+                        delay_time = Convert.ToUInt16(args[Array.IndexOf(args, "-t") + 1]);
                     }
 
                     catch
@@ -54,21 +54,22 @@ namespace PCTimeOut
                     {
                         Verb = "runas",
                         FileName = Application.ExecutablePath,
+                        Arguments = string.Join(" ", args),
                         UseShellExecute = true
                     };
-                    // Main then returns, so only the elevated copy, started without arguments,
-                    // continues.
+                    // Main then returns, so only the elevated copy, started with the same
+                    // arguments, continues.
                     Process.Start(psi);
                 }
 
                 catch
                 {
                     // Reached when the elevated start fails, such as a declined UAC prompt; this
-                    // copy carries on unelevated with the default wait.
+                    // copy carries on unelevated with the wait it was given.
                     MessageBox.Show("PC TimeOut does not have Administrator Privilages. " +
                         "Some features will be disabled.", "Warning", MessageBoxButtons.OK,
                         MessageBoxIcon.Warning);
-                    SingleInstance(is_Admin);
+                    SingleInstance(is_Admin, delay_time);
                 }
             }
 

@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using PCTimeOut.Properties;
 
@@ -98,8 +99,10 @@ namespace PCTimeOut
 
             if (time_values != null)
             {
-                short headSeconds = (short) time_values[0];
-                short tailSeconds = (short) time_values[1];
+                // A pair of another length reads as 0 where it has no element, and fails the
+                // Length check below.
+                short headSeconds = (short) time_values.ElementAtOrDefault(0);
+                short tailSeconds = (short) time_values.ElementAtOrDefault(1);
 
                 // Rebuilds the total from the stored pair. For example, {1, 30} gives 3600 + 1800
                 // = 5400, which must equal Session_AllowedTime.
@@ -196,7 +199,9 @@ namespace PCTimeOut
                 }
             }
 
-            // Persists whichever default was written above.
+            // Shows and persists whichever default was written above.
+            session_Hours.Value = hour;
+            session_Minutes.Value = minutes;
             Settings.Default.Save();
         }
         // When up arrow is pressed for Minutes => Simulates ValueChanged event

@@ -52,8 +52,10 @@ namespace PCTimeOut.Tests
                 Fresh_Settings();
                 Form1 f = Start();
                 Click(f, "btn_Session_Click");
+                // An hour is left of the day and 100 seconds of the session: 30 more minutes fit.
                 int allowed = f.Session_AllowedTime;
-                Set(f, "currentday_remainingtime", 86400);
+                Set(f, "currentday_remainingtime", 3600);
+                Set(f, "timeused_session", allowed - 100);
                 f.btn_Pause_Click(f, EventArgs.Empty);
                 LockScreen l = LockScreen.Instance;
                 Get<RadioButton>(l, "rb_session").Checked = true;
@@ -110,6 +112,26 @@ namespace PCTimeOut.Tests
                 Assert.Equal(0, f.Quota_UsedTime);
                 Stop(f);
 
+                // So does an access window, even inside its hours.
+                Settings.Default.Quota_Enabled = false;
+                Settings.Default.AccessWindow_Enabled = true;
+                Settings.Default.AccessWindow_Time_Values = Enumerable.Range(0, 14).Select(i => i % 2 == 0 ? "00:00" : "23:59").ToArray();
+                Settings.Default.AccessWindow_Days = Settings.Default.Quota_Days;
+                f = Start();
+                Assert.Equal("Today is Disabled", Get<Label>(f, "lbl_timeleft_window").Text);
+                Assert.False(Get<bool>(f, "accesswindow_tick_enabled"));
+                Stop(f);
+
+                // An ended window whose prompt is refused shows the lock screen, its action here.
+                Settings.Default.AccessWindow_Days = DailyQuota.week_days;
+                Settings.Default.AccessWindow_Ended = true;
+                AnswerPassword(cancel: true);
+                AnswerLockScreen();
+                f = Start();
+                Assert.Contains(MessageBoxes, m => m.Contains("Access Window Timer was Disabled after allowed time had ended"));
+                Stop(f);
+
+                Settings.Default.Quota_Enabled = true;
                 Settings.Default.Quota_Ended = true;
                 Settings.Default.Quota_timedepleted = 500;
                 Settings.Default.Save();
@@ -140,12 +162,21 @@ namespace PCTimeOut.Tests
                 Assert.InRange(f.Session_UsedTime, 0, 1);
                 Assert.Contains("A New Day has started", Get<RichTextBox>(f, "rtb_log").Text);
 
+                // Midnight comes while the window is in the tray, and once more after a sleep that
+                // no tick counted.
                 Pump(1200);
+                f.btn_Hide_Click(f, EventArgs.Empty);
                 Set(f, "currentday_remainingtime", 1);
                 Pump(1500, () => MessageBoxes.Any());
                 Assert.Contains(MessageBoxes, m => m.Contains("A New Day Has Started"));
                 Assert.True(Get<int>(f, "currentday_remainingtime") > 1);
                 Assert.True(f.Session_Enabled);
+                Assert.InRange(f.Session_UsedTime, 0, 1);
+                MessageBoxes.Clear();
+                Pump(1200);
+                Set(f, "day_of_year", (short)(DateTime.Now.DayOfYear - 1));
+                Pump(1500, () => MessageBoxes.Any());
+                Assert.Contains(MessageBoxes, m => m.Contains("A New Day Has Started"));
                 Assert.InRange(f.Session_UsedTime, 0, 1);
             });
         }
@@ -186,6 +217,23 @@ namespace PCTimeOut.Tests
                 f.Log("[Test] : written");
                 Assert.EndsWith("[Test] : written ", File.ReadAllLines(log).Last());
                 Assert.Contains("[Test] : written", Get<RichTextBox>(f, "rtb_log").Text);
+
+                // Where the settings folder cannot be made there is no file, and the log stays on screen.
+                Stop(f);
+                string dir = Path.GetDirectoryName(log);
+                Directory.Move(dir, dir + ".away");
+                File.WriteAllText(dir, "");
+                try
+                {
+                    f = Start();
+                    Assert.Null(Get<string>(f, "userconfig_filepath"));
+                    Assert.Contains("Application Started Successfully", Get<RichTextBox>(f, "rtb_log").Text);
+                }
+                finally
+                {
+                    File.Delete(dir);
+                    Directory.Move(dir + ".away", dir);
+                }
             });
         }
     }

@@ -31,6 +31,10 @@ namespace PCTimeOut.Tests
             {
                 Fresh_Settings();
                 var page = new Session();
+                // With nothing stored, the page shows the 1 h 30 min it saves.
+                Assert.Equal(5400, Settings.Default.Session_AllowedTime);
+                Assert.Equal(1m, Get<NumericUpDown>(page, "session_Hours").Value);
+                Assert.Equal(30m, Get<NumericUpDown>(page, "session_Minutes").Value);
                 Get<NumericUpDown>(page, "session_Hours").Value = 2;
                 Get<NumericUpDown>(page, "session_Minutes").Value = 15;
                 Click(page, "btn_Save_Click");
@@ -60,8 +64,13 @@ namespace PCTimeOut.Tests
                 Settings.Default.Session_Time_Values = new[] { 1, 0 };
                 Settings.Default.Session_AllowedTime = 999;
                 When<Custom_MessageBox>(m => m.Close());
-                new Session();
+                Assert.Equal(0m, Get<NumericUpDown>(new Session(), "session_Hours").Value);
                 Assert.Equal(1800, Settings.Default.Session_AllowedTime);
+                // So does a stored pair of one number.
+                Settings.Default.Session_Time_Values = new[] { 1 };
+                When<Custom_MessageBox>(m => m.Close());
+                new Session();
+                Assert.Equal(new[] { 0, 30 }, Settings.Default.Session_Time_Values);
             });
         }
 
@@ -141,11 +150,17 @@ namespace PCTimeOut.Tests
                 Pump(1500);
                 Assert.True(f.Session_UsedTime > used);
 
-                // Pause from the main window opens the same screen.
+                // Pause from the main window opens the same screen, which names the nearer of the
+                // session and a running access window.
+                Set_Window(Get<AccessWindow>(f, "f_accesswindow"), DateTime.Today, DateTime.Today.AddMinutes(23 * 60 + 59));
+                Click(f, "btn_AccessWindow_Click");
+                l.lbl_warn.Text = "";
                 Click(f, "btn_Pause_Click");
                 Pump(300);
                 Assert.True(l.Visible);
                 Assert.True(l.Pause_Enabled);
+                Click(l, "LockScreen_Activated");
+                Assert.Contains("in Session Time left", l.lbl_warn.Text);
                 Click(l, "btn_Resume_Click");
 
                 // The screen shown modeless and hidden again still opens modally at the end.

@@ -43,7 +43,7 @@ namespace PCTimeOut
             {
                 if (txtbx_Pass.Text != "" && txtbx_Pass.Text != null)
                 {
-                    byte[] savedPass_Bytes = System.Text.Encoding.Default.GetBytes(txtbx_Pass_Verify.Text);
+                    byte[] savedPass_Bytes = PasswordVerify.Password_Hash(txtbx_Pass_Verify.Text);
                     Properties.Settings.Default.Password = savedPass_Bytes;
                     if (checkbox_Hint.Checked && txtbox_Hint.Text != null && txtbox_Hint.Text != string.Empty)
                     {

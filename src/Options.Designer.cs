@@ -250,7 +250,7 @@ namespace PCTimeOut
             // open_CustomImage
             // 
             this.open_CustomImage.Filter = "JPEG|*.jpg|PNG|*.png";
-            this.open_CustomImage.InitialDirectory = "%User%\\Desktop";
+            this.open_CustomImage.InitialDirectory = System.Environment.GetFolderPath(System.Environment.SpecialFolder.Desktop);
             this.open_CustomImage.Title = "Select a Custom Image";
             // 
             // grpbx_verificationtimer

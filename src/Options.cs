@@ -64,9 +64,9 @@ namespace PCTimeOut
             if (PCTimeOut.Properties.Settings.Default.Custom_Image != null)
             {
                 string img = PCTimeOut.Properties.Settings.Default.Custom_Image;
-                // This is a substring test, so any path with ".png" or ".jpg" anywhere in it
-                // passes. Any other path falls back to the built-in picture.
-                if (img.Contains(".png") || img.Contains(".jpg"))
+                // This is a substring test in any case, so any path with ".png", ".jpg" or ".jpeg"
+                // anywhere in it passes. Any other path falls back to the built-in picture.
+                if (img.ToLower().Contains(".png") || img.ToLower().Contains(".jpg") || img.ToLower().Contains(".jpeg"))
                 {
                     imgbox_CustomImage.ImageLocation = img;
                     imgbox_CustomImage.SizeMode = PictureBoxSizeMode.StretchImage;
@@ -153,7 +153,7 @@ namespace PCTimeOut
                 MessageBox.Show("Password was not changed.", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
             }
 
-            new_password.Close();
+            new_password.Dispose();
         }
 
         private void btn_Warn_Change_Click(object sender, EventArgs e)
@@ -169,13 +169,12 @@ namespace PCTimeOut
 
         private void btn_lockscreenimage_Click(object sender, EventArgs e)
         {
-            open_CustomImage.ShowDialog();
-            // FileName keeps its last value after a cancel. If nothing was ever picked, a cancel
-            // leaves it empty, and the built-in picture is restored.
+            // A cancel keeps the image set before.
+            if (open_CustomImage.ShowDialog() != DialogResult.OK) { return; }
             if (open_CustomImage.FileName != "" && open_CustomImage.FileName != null)
             {
                 string img = open_CustomImage.FileName;
-                if (img.Contains(".png") || img.Contains(".jpg"))
+                if (img.ToLower().Contains(".png") || img.ToLower().Contains(".jpg") || img.ToLower().Contains(".jpeg"))
                 {
                     PCTimeOut.Properties.Settings.Default.Custom_Image = img;
                     PCTimeOut.Properties.Settings.Default.Save();

@@ -2,6 +2,7 @@ using System;
 using System.Data;
 using System.Drawing;
 using System.Linq;
+using System.Security.Cryptography;
 using System.Text;
 using System.Windows.Forms;
 
@@ -74,6 +75,18 @@ namespace PCTimeOut
         #endregion
 
 
+        /// <summary>
+        /// The stored form of a password: a 16-byte salt and the 32-byte PBKDF2 hash of the
+        /// password with it. Without a salt a new random one is made.
+        /// </summary>
+        internal static byte[] Password_Hash(string pass, byte[] salt = null)
+        {
+            using (Rfc2898DeriveBytes kdf = salt == null ? new Rfc2898DeriveBytes(pass, 16, 10000) : new Rfc2898DeriveBytes(pass, salt, 10000))
+            {
+                return kdf.Salt.Concat(kdf.GetBytes(32)).ToArray();
+            }
+        }
+
         private void PasswordVerify_LoadInitialize()
         {
             verification_timer.Tick += new EventHandler(verification_timer_Tick);
@@ -103,6 +116,7 @@ namespace PCTimeOut
                 txtbx_Pass_Verify.Focus();
                 lbl_hint.Visible = false;       // unless timeout, hint will not be displayed.
                 login_attempts = 0;             // reset attempts
+                pass_ok = false;                // kept after a hide, for callers that read Pass_Valid
                 this.Height = 340;              // Normal height.
                 // Case 1 : Password Verification for program protection. (non-timed)
                 if (timed_verification == false)
@@ -140,7 +154,6 @@ namespace PCTimeOut
                 verification_timer.Stop();
                 Timer_Time_Reset();
                 lbl_verify.Text = String.Format("{0} Seconds to Verify", timer.ToString()); // text on label_verify
-                pass_ok = false;
                 timed_verification = false;
             }
             ResumeLayout();
@@ -198,6 +211,8 @@ namespace PCTimeOut
             {
                 byte[] attempt_pass = Encoding.Default.GetBytes(txtbx_Pass_Verify.Text);
                 password = PCTimeOut.Properties.Settings.Default.Password;
+                // A password saved before hashing is shorter than 48 bytes and compared as it is.
+                if (password.Length == 48) { attempt_pass = Password_Hash(txtbx_Pass_Verify.Text, password.Take(16).ToArray()); }
                 if (password.SequenceEqual(attempt_pass))
                 {
                     DialogResult = DialogResult.OK;

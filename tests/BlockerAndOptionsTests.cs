@@ -178,10 +178,11 @@ namespace PCTimeOut.Tests
                     Click(n, "btn_CreateNewPass_Click");
                 });
                 Click(page, "btn_ChangePass_Click");
-                Assert.Equal("next", Encoding.Default.GetString(Settings.Default.Password));
+                byte[] changed = Settings.Default.Password;
+                Assert.NotEqual(Encoding.Default.GetBytes(Pass), changed);
                 When<NewPassword>(n => Click(n, "btn_NewPass_Cancel_Click"));
                 Click(page, "btn_ChangePass_Click");
-                Assert.Equal("next", Encoding.Default.GetString(Settings.Default.Password));
+                Assert.Equal(changed, Settings.Default.Password);
                 Assert.Contains("Your password has changed", MessageBoxes[0]);
                 Assert.Contains("Password was not changed", MessageBoxes[1]);
 
@@ -217,6 +218,12 @@ namespace PCTimeOut.Tests
                 Assert.Equal(png, Settings.Default.Custom_Image);
                 Assert.Equal(png, Get<PictureBox>(page, "imgbox_CustomImage").ImageLocation);
                 Assert.Contains("Image was set", MessageBoxes[0]);
+
+                // A cancelled picker, on a page opened later, keeps the image.
+                var again = new Options();
+                When<Form>(d => Get<Button>(Get<OpenFileDialog>(again, "open_CustomImage"), "cancelButton").PerformClick(), d => d.GetType().Name == "DialogForm");
+                Click(again, "btn_lockscreenimage_Click");
+                Assert.Equal(png, Settings.Default.Custom_Image);
 
                 Click(page, "btn_lockscreen_img_clear_Click");
                 Assert.Null(Settings.Default.Custom_Image);

@@ -36,14 +36,17 @@ namespace PCTimeOut.Tests
                 // Cancel on the password prompt that follows keeps the settings locked.
                 Form1 f = Start(unlock: false);
                 Pump(1500);
-                Assert.Equal("new1", Encoding.Default.GetString(Settings.Default.Password));
+                // A salt and a hash are stored, not the password; the hash takes it and no other.
+                Assert.Equal(48, Settings.Default.Password.Length);
                 Assert.Equal("colour", Settings.Default.Pass_Hint);
                 Assert.Equal(DateTime.Now.DayOfYear, Settings.Default.DayOfYear);
                 Assert.True(Get<System.Windows.Forms.Timer>(f, "timer_main").Enabled);
                 Assert.False(Get<Panel>(f, "panel_left").Enabled);
                 Assert.Single(MessageBoxes, m => m.StartsWith("Reminder"));
+                AnswerPassword("new2");
                 AnswerPassword("new1");
                 Click(f, "btn_Unlock_Click");
+                Assert.Contains("Wrong Password", MessageBoxes.Last());
                 Assert.True(Get<Panel>(f, "panel_left").Enabled);
                 Stop(f);
             });
@@ -115,6 +118,7 @@ namespace PCTimeOut.Tests
                 Click(f, "btn_Unlock_Click");
                 Assert.True(Get<Panel>(f, "panel_left").Enabled);
                 Assert.False(Get<Button>(f, "btn_Unlock").Enabled);
+                Assert.True(f.f_passverify.Pass_Valid);
                 Stop(f);
             });
         }

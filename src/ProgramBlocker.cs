@@ -47,13 +47,14 @@ namespace PCTimeOut
         #region Initial Checks
         private void Startup_Check()
         {
-            // Returning here skips the list loading, so block_list and block_list_paths stay null
-            // and the list view stays empty for non-admins.
+            // Returning here skips the registry checks and the list view, which stays empty for
+            // non-admins. The saved lists are still loaded, so an Add keeps what they hold.
             if (!isAdmin)
             {
                btn_CmdDisable.Enabled = false;
                btn_TaskManagerDisable.Enabled = false;
                lbl_admin_status.Visible = true;
+                Block_List_Check();
                 return;
             }
 
@@ -241,7 +242,8 @@ namespace PCTimeOut
                                 // Firstly, if image exists for the app, add it directly and assign.
                                 if (File.Exists(string.Format(@"{0}\{1}.bmp", save_path, app)))
                                 {
-                                    Image img = Image.FromFile(String.Format(@"{0}\{1}.bmp", save_path, app));
+                                    // Read through memory, so the file is not held open.
+                                    Image img = Image.FromStream(new MemoryStream(File.ReadAllBytes(String.Format(@"{0}\{1}.bmp", save_path, app))));
                                     imageList1.Images.Add(app, img);
 
                                     // The name is used as both the text and the image key. It
@@ -287,8 +289,7 @@ namespace PCTimeOut
         #region Event Handlers and Updaters
         internal void btn_TaskManagerDisable_Click(object sender, EventArgs e)
         {
-            // The flag is flipped before the registry write. It holds the intended state, not the
-            // confirmed one.
+            // The flag is flipped before the registry write, and flipped back when the write fails.
             task_mnger_disabled = !task_mnger_disabled;
             if (task_mnger_disabled)
             {
@@ -307,6 +308,7 @@ namespace PCTimeOut
                 }
                 catch (Exception ex)
                 {
+                    task_mnger_disabled = !task_mnger_disabled;
                     MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
@@ -323,6 +325,7 @@ namespace PCTimeOut
                 }
                 catch (Exception ex)
                 {
+                    task_mnger_disabled = !task_mnger_disabled;
                     MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
@@ -344,6 +347,7 @@ namespace PCTimeOut
                 }
                 catch (Exception ex)
                 {
+                    cmd_toggle = !cmd_toggle;
                     MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
@@ -360,6 +364,7 @@ namespace PCTimeOut
                 }
                 catch (Exception ex)
                 {
+                    cmd_toggle = !cmd_toggle;
                     MessageBox.Show(ex.Message, "Error", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 }
             }
@@ -491,9 +496,9 @@ namespace PCTimeOut
                     block_list_paths[slot] = null;
                     if (isAdmin)
                     {
-                        if (File.Exists(save_path + string.Format(@"\{0}.bmp", item.Name)))
+                        if (File.Exists(save_path + string.Format(@"\{0}.bmp", item.Text)))
                         {
-                            File.Delete(save_path + string.Format(@"\{0}.bmp", item.Name));
+                            File.Delete(save_path + string.Format(@"\{0}.bmp", item.Text));
                         }
                     }
                     item.Remove();
@@ -554,8 +559,8 @@ namespace PCTimeOut
         }
         /// <summary>
         /// With the default "no_need" it only rebuilds, saves and returns the current list. Given a
-        /// name, it first removes every item whose text contains that name as a substring, so
-        /// "note" also matches "notepad" and "keynote".
+        /// name, it first removes the item of that name, whatever its case, as process names come
+        /// in their own case.
         /// </summary>
         internal string[] Update_List(string app_name = "no_need")
         {
@@ -563,7 +568,7 @@ namespace PCTimeOut
             {
                 foreach (ListViewItem item in lv_programlist.Items)
                 {
-                    if (item.Text.Contains(app_name))
+                    if (string.Equals(item.Text, app_name, StringComparison.OrdinalIgnoreCase))
                     {
                         int slot = Array.IndexOf(block_list, item.Text);
                         block_list[slot] = null;
@@ -572,9 +577,9 @@ namespace PCTimeOut
 
                         if (isAdmin)
                         {
-                            if (File.Exists(save_path + string.Format(@"\{0}.bmp", item.Name)))
+                            if (File.Exists(save_path + string.Format(@"\{0}.bmp", item.Text)))
                             {
-                                File.Delete(save_path + string.Format(@"\{0}.bmp", item.Name));
+                                File.Delete(save_path + string.Format(@"\{0}.bmp", item.Text));
                             }
                         }
                     }

@@ -82,8 +82,26 @@ namespace PCTimeOut.Tests
                 Assert.Equal(new[] { zeta, mid }, Settings.Default.Blocked_Program_Paths);
                 Stop(f);
                 f = Start();
-                list = Get<ListView>(Page<ProgramBlocker>(f, 6, "f_programblocker"), "lv_programlist");
+                page = Page<ProgramBlocker>(f, 6, "f_programblocker");
+                list = Get<ListView>(page, "lv_programlist");
                 Assert.Equal(new[] { "mid", "zeta" }, list.Items.Cast<ListViewItem>().Select(i => i.ImageKey));
+
+                // Two selected at once are both removed, and the one left keeps its path.
+                AnswerFile(Get<OpenFileDialog>(page, "openFile"), alpha);
+                Click(page, "btn_Add_Click");
+                foreach (ListViewItem item in list.Items.Cast<ListViewItem>().Where(i => i.Text != "mid")) item.Selected = true;
+                Click(page, "btn_Remove_Click");
+                Assert.Equal(new[] { "mid" }, Settings.Default.Blocked_Programs);
+                Assert.Equal(new[] { mid }, Settings.Default.Blocked_Program_Paths);
+
+                // Without administrator rights, an Add keeps the programs saved before.
+                Stop(f);
+                Settings.Default.Administrator_Privilages = false;
+                page = new ProgramBlocker();
+                AnswerFile(Get<OpenFileDialog>(page, "openFile"), zeta);
+                Click(page, "btn_Add_Click");
+                Assert.Equal(new[] { "mid", "zeta" }, Settings.Default.Blocked_Programs);
+                page.Dispose();
             });
         }
 

@@ -116,7 +116,7 @@ namespace PCTimeOut
                 txtbx_Pass_Verify.Focus();
                 lbl_hint.Visible = false;       // unless timeout, hint will not be displayed.
                 login_attempts = 0;             // reset attempts
-                pass_ok = false;                // kept after a hide, for callers that read Pass_Valid
+                pass_ok = false;                // cleared here, not at a hide, so callers can read Pass_Valid
                 this.Height = 340;              // Normal height.
                 // Case 1 : Password Verification for program protection. (non-timed)
                 if (timed_verification == false)

@@ -1406,8 +1406,8 @@ namespace PCTimeOut
 
                 // Today's hours are checked only on an enabled day; any other day takes the success
                 // branch below, which shows "Today is Disabled" and starts nothing.
-                string time_chk = Properties.Settings.Default.AccessWindow_Days.Contains(day_of_the_week) ? Accesswindow_st_et() : "success";
                 string[] list = Properties.Settings.Default.AccessWindow_Days;
+                string time_chk = list.Contains(day_of_the_week) ? Accesswindow_st_et() : "success";
                 if (time_chk == "success")
                 {
                     // Display Time Left

@@ -9,7 +9,6 @@ using System.Threading.Tasks;
 using System.Windows.Forms;
 using System.Configuration;
 using Microsoft.Win32;
-using Timer_Extend = System.Timers.Timer;
 
 namespace PCTimeOut
 {
@@ -107,7 +106,7 @@ namespace PCTimeOut
         /// <summary>
         /// 120000 ms is two minutes. This timer only writes counters; it does not count time.
         /// </summary>
-        Timer_Extend timer_save = new Timer_Extend(120000); // Save "Used Time" every 2 mins ( in case of System Crash etc )
+        System.Timers.Timer timer_save = new System.Timers.Timer(120000); // Save "Used Time" every 2 mins ( in case of System Crash etc )
 
         // Access Window //
         private string time_start;

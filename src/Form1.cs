@@ -114,9 +114,9 @@ namespace PCTimeOut
         DateTime st;
         DateTime et;
         TimeSpan span;
-        TimeSpan tl;
-        TimeSpan tl2;
-        TimeSpan tl3;
+        TimeSpan timeleft_session;
+        TimeSpan timeleft_quota;
+        TimeSpan timeleft_window;
 
         // Properties //
         public bool Session_Enabled { get { return session_enable; } }
@@ -300,15 +300,15 @@ namespace PCTimeOut
             log_filepath = userconfig_filepath == null ? null : userconfig_filepath.Remove(userconfig_filepath.Length - 11, 11) + "log.txt";
             if (File.Exists(log_filepath))
             {
-                string[] s1 = File.ReadAllLines(log_filepath);
+                string[] log_lines = File.ReadAllLines(log_filepath);
 
                 // Clean The Log Lines If Grater Than (Max Lines)
-                if (s1.Length > log_max_lines)
+                if (log_lines.Length > log_max_lines)
                 {
-                    string[] reversed_lines = s1.Reverse().Take(log_max_lines).Reverse().ToArray();
+                    string[] last_lines = log_lines.Reverse().Take(log_max_lines).Reverse().ToArray();
                     try
                     {
-                        File.WriteAllLines(log_filepath, reversed_lines);
+                        File.WriteAllLines(log_filepath, last_lines);
                     }
 
                     catch
@@ -498,8 +498,8 @@ namespace PCTimeOut
                         pgrsbar_Session.Value = timeused_session;
                     }
 
-                    tl = TimeSpan.FromSeconds((allowed_time_session - timeused_session));
-                    lbl_timeleft_session.Text = string.Format("{0} : {1} : {2}", tl.ToString("hh"), tl.ToString("mm"), tl.ToString("ss"));
+                    timeleft_session = TimeSpan.FromSeconds((allowed_time_session - timeused_session));
+                    lbl_timeleft_session.Text = string.Format("{0} : {1} : {2}", timeleft_session.ToString("hh"), timeleft_session.ToString("mm"), timeleft_session.ToString("ss"));
                     btn_Session.Image = Properties.Resources.cancel_32;
                     btn_Session.Text = " Disable";
                     btn_Pause.Enabled = true;
@@ -564,8 +564,8 @@ namespace PCTimeOut
                         pgrsbar_Quota.Value = timeused_quota;
                     }
 
-                    tl2 = TimeSpan.FromSeconds((allowed_time_quota - timeused_quota));
-                    lbl_timeleft_quota.Text = string.Format("{0} : {1} : {2}", tl2.ToString("hh"), tl2.ToString("mm"), tl2.ToString("ss"));
+                    timeleft_quota = TimeSpan.FromSeconds((allowed_time_quota - timeused_quota));
+                    lbl_timeleft_quota.Text = string.Format("{0} : {1} : {2}", timeleft_quota.ToString("hh"), timeleft_quota.ToString("mm"), timeleft_quota.ToString("ss"));
                     btn_Quota.Image = Properties.Resources.cancel_32;
                     btn_Quota.Text = " Disable";
                     btn_Pause.Enabled = true;
@@ -596,8 +596,8 @@ namespace PCTimeOut
                             pgrsbar_Window.Value = timeused_window;
                         }
 
-                        tl3 = TimeSpan.FromSeconds((allowed_time_window - timeused_window));
-                        lbl_timeleft_window.Text = string.Format("{0} : {1} : {2}", tl3.ToString("hh"), tl3.ToString("mm"), tl3.ToString("ss"));
+                        timeleft_window = TimeSpan.FromSeconds((allowed_time_window - timeused_window));
+                        lbl_timeleft_window.Text = string.Format("{0} : {1} : {2}", timeleft_window.ToString("hh"), timeleft_window.ToString("mm"), timeleft_window.ToString("ss"));
                         btn_AccessWindow.Image = Properties.Resources.cancel_32;
                         btn_AccessWindow.Text = " Disable";
                         accesswindow_tick_enabled = true;
@@ -1191,8 +1191,8 @@ namespace PCTimeOut
                 allowed_time_session = f_session.Create_Session();
                 allowed_time_session = RemainingTimeForTheDay(allowed_time_session);
                 pgrsbar_Session.Maximum = allowed_time_session;
-                tl = TimeSpan.FromSeconds((allowed_time_session - timeused_session));
-                lbl_timeleft_session.Text = string.Format("{0} : {1} : {2}", tl.ToString("hh"), tl.ToString("mm"), tl.ToString("ss"));
+                timeleft_session = TimeSpan.FromSeconds((allowed_time_session - timeused_session));
+                lbl_timeleft_session.Text = string.Format("{0} : {1} : {2}", timeleft_session.ToString("hh"), timeleft_session.ToString("mm"), timeleft_session.ToString("ss"));
                 btn_Session.Image = Properties.Resources.cancel_32;
                 btn_Session.Text = " Disable";
                 Properties.Settings.Default.Session_Enabled = true;
@@ -1368,8 +1368,8 @@ namespace PCTimeOut
         {
             allowed_time_quota = RemainingTimeForTheDay(allowed_time_quota);
             pgrsbar_Quota.Maximum = allowed_time_quota;
-            tl2 = TimeSpan.FromSeconds((allowed_time_quota - timeused_quota));
-            lbl_timeleft_quota.Text = string.Format("{0} : {1} : {2}", tl2.ToString("hh"), tl2.ToString("mm"), tl2.ToString("ss"));
+            timeleft_quota = TimeSpan.FromSeconds((allowed_time_quota - timeused_quota));
+            lbl_timeleft_quota.Text = string.Format("{0} : {1} : {2}", timeleft_quota.ToString("hh"), timeleft_quota.ToString("mm"), timeleft_quota.ToString("ss"));
             btn_Pause.Enabled = quota_enable;
             btn_pause_ToolStripMenuItem.Enabled = quota_enable;
             quota_tick_enabled = true;
@@ -1501,8 +1501,8 @@ namespace PCTimeOut
         private void Activate_Window()
         {
             pgrsbar_Window.Maximum = allowed_time_window;
-            tl3 = TimeSpan.FromSeconds((allowed_time_window - timeused_window));
-            lbl_timeleft_window.Text = string.Format ("{0}" + " : " + "{1}" + " : " + "{2}", tl3.ToString("hh"), tl3.ToString("mm"), tl3.ToString("ss"));
+            timeleft_window = TimeSpan.FromSeconds((allowed_time_window - timeused_window));
+            lbl_timeleft_window.Text = string.Format ("{0}" + " : " + "{1}" + " : " + "{2}", timeleft_window.ToString("hh"), timeleft_window.ToString("mm"), timeleft_window.ToString("ss"));
             accesswindow_tick_enabled = true;
             Log("[Success] : Access Window Timer was Activated.");
         }
@@ -1838,15 +1838,15 @@ namespace PCTimeOut
             if (timeused_session <= allowed_time_session)
             {
                 pgrsbar_Session.Value = timeused_session;
-                tl = TimeSpan.FromSeconds((allowed_time_session - timeused_session));
-                lbl_timeleft_session.Text = string.Format("{0} : {1} : {2}", tl.ToString("hh"), tl.ToString("mm"), tl.ToString("ss"));
+                timeleft_session = TimeSpan.FromSeconds((allowed_time_session - timeused_session));
+                lbl_timeleft_session.Text = string.Format("{0} : {1} : {2}", timeleft_session.ToString("hh"), timeleft_session.ToString("mm"), timeleft_session.ToString("ss"));
             }
 
             else
             {
                 pgrsbar_Session.Value = allowed_time_session;
-                tl = TimeSpan.FromSeconds(0);
-                lbl_timeleft_session.Text = string.Format("{0} : {1} : {2}", tl.ToString("hh"), tl.ToString("mm"), tl.ToString("ss"));
+                timeleft_session = TimeSpan.FromSeconds(0);
+                lbl_timeleft_session.Text = string.Format("{0} : {1} : {2}", timeleft_session.ToString("hh"), timeleft_session.ToString("mm"), timeleft_session.ToString("ss"));
             }
 
             //Warning
@@ -1917,15 +1917,15 @@ namespace PCTimeOut
             if (timeused_quota <= allowed_time_quota)
             {
                 pgrsbar_Quota.Value = timeused_quota;
-                tl2 = TimeSpan.FromSeconds((allowed_time_quota - timeused_quota));
-                lbl_timeleft_quota.Text = string.Format("{0} : {1} : {2}", tl2.ToString("hh"), tl2.ToString("mm"), tl2.ToString("ss"));
+                timeleft_quota = TimeSpan.FromSeconds((allowed_time_quota - timeused_quota));
+                lbl_timeleft_quota.Text = string.Format("{0} : {1} : {2}", timeleft_quota.ToString("hh"), timeleft_quota.ToString("mm"), timeleft_quota.ToString("ss"));
             }
 
             else
             {
                 pgrsbar_Quota.Value = allowed_time_quota;
-                tl2 = TimeSpan.FromSeconds(0);
-                lbl_timeleft_quota.Text = string.Format("{0} : {1} : {2}", tl2.ToString("hh"), tl2.ToString("mm"), tl2.ToString("ss"));
+                timeleft_quota = TimeSpan.FromSeconds(0);
+                lbl_timeleft_quota.Text = string.Format("{0} : {1} : {2}", timeleft_quota.ToString("hh"), timeleft_quota.ToString("mm"), timeleft_quota.ToString("ss"));
             }
 
             //Warning
@@ -1990,15 +1990,15 @@ namespace PCTimeOut
             if (timeused_window <= allowed_time_window)
             {
                 pgrsbar_Window.Value = timeused_window;
-                tl3 = TimeSpan.FromSeconds((allowed_time_window - timeused_window));
-                lbl_timeleft_window.Text = string.Format("{0} : {1} : {2}", tl3.ToString("hh"), tl3.ToString("mm"), tl3.ToString("ss"));
+                timeleft_window = TimeSpan.FromSeconds((allowed_time_window - timeused_window));
+                lbl_timeleft_window.Text = string.Format("{0} : {1} : {2}", timeleft_window.ToString("hh"), timeleft_window.ToString("mm"), timeleft_window.ToString("ss"));
             }
 
             else
             {
                 // The bar is left at its last value, since Value may not pass Maximum.
-                tl3 = TimeSpan.FromSeconds(0);
-                lbl_timeleft_window.Text = string.Format("{0} : {1} : {2}", tl3.ToString("hh"), tl3.ToString("mm"), tl3.ToString("ss"));
+                timeleft_window = TimeSpan.FromSeconds(0);
+                lbl_timeleft_window.Text = string.Format("{0} : {1} : {2}", timeleft_window.ToString("hh"), timeleft_window.ToString("mm"), timeleft_window.ToString("ss"));
             }
 
             //Warning

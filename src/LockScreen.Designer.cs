@@ -328,7 +328,7 @@ namespace PCTimeOut
             this.Activated += new System.EventHandler(this.LockScreen_Activated);
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.LockScreen_FormClosing);
             this.Load += new System.EventHandler(this.LockScreen_Load);
-            this.ResizeEnd += new System.EventHandler(this.LockScreen_SizeChanged);
+            this.ResizeEnd += new System.EventHandler(this.LockScreen_ResizeEnd);
             this.VisibleChanged += new System.EventHandler(this.LockScreen_VisibleChanged);
             this.KeyDown += new System.Windows.Forms.KeyEventHandler(this.LockScreen_KeyDown);
             ((System.ComponentModel.ISupportInitialize)(this.pic_lockscreen)).EndInit();

@@ -255,10 +255,9 @@ namespace PCTimeOut
             }
         }
 
-        private void LockScreen_SizeChanged(object sender, EventArgs e)
+        private void LockScreen_ResizeEnd(object sender, EventArgs e)
         {
-            // Wired to ResizeEnd in the designer, not SizeChanged. Any restore or minimise is
-            // forced back to a maximised, topmost window.
+            // Any restore or minimise is forced back to a maximised, topmost window.
             if (this.WindowState == FormWindowState.Minimized || this.WindowState == FormWindowState.Normal)
             {
                 this.WindowState = FormWindowState.Maximized;

@@ -101,12 +101,12 @@ namespace PCTimeOut
             {
                 // A pair of another length reads as 0 where it has no element, and fails the
                 // Length check below.
-                short headSeconds = (short) time_values.ElementAtOrDefault(0);
-                short tailSeconds = (short) time_values.ElementAtOrDefault(1);
+                short savedHours = (short) time_values.ElementAtOrDefault(0);
+                short savedMinutes = (short) time_values.ElementAtOrDefault(1);
 
                 // Rebuilds the total from the stored pair. For example, {1, 30} gives 3600 + 1800
                 // = 5400, which must equal Session_AllowedTime.
-                int sessionTime = headSeconds * 60 * 60 + tailSeconds * 60;
+                int sessionTime = savedHours * 60 * 60 + savedMinutes * 60;
 
                 // The saved hour/minute pair must match the saved second count. Any mismatch
                 // counts as tampering and resets to a 30-minute default.

@@ -1167,8 +1167,8 @@ namespace PCTimeOut
 
         private void Button_Selected(object sender)
         {
-            (sender as RadioButton).FlatStyle = FlatStyle.Flat;
             RadioButton btn = sender as RadioButton;
+            btn.FlatStyle = FlatStyle.Flat;
             // Alpha 0 makes the border fully transparent.
             btn.FlatAppearance.BorderColor = Color.FromArgb(0, 255, 255, 255);
             btn.BackColor = SystemColors.ControlLight;
@@ -1244,10 +1244,8 @@ namespace PCTimeOut
             quota_enable = !quota_enable;
             if (quota_enable == true)
             {
-                // The new array is replaced at once by the page's seven daily allowances, Monday
-                // first.
-                int[] times = new int[7];
-                times = f_quota.total_times;
+                // The page's seven daily allowances, Monday first.
+                int[] times = f_quota.total_times;
                 btn_Quota.Image = Properties.Resources.cancel_32;
                 btn_Quota.Text = " Disable";
                 Properties.Settings.Default.Quota_Enabled = true;
@@ -1262,7 +1260,7 @@ namespace PCTimeOut
                 bool is_all_disabled = list.All(s => s == "disabled");
                 if (is_all_disabled == true)
                 {
-                    Log(string.Format("[Success] : Quota Timer did not activate as all days are set to disabled."));
+                    Log("[Success] : Quota Timer did not activate as all days are set to disabled.");
                     // This flag, shared with the access window, suppresses the next "Deactivated"
                     // log line after an activation that never started.
                     log_alldays_disabled = true;
@@ -1416,7 +1414,7 @@ namespace PCTimeOut
                     bool is_all_disabled = list.All(s => s == "disabled");
                     if (is_all_disabled == true)
                     {
-                        Log(string.Format("[Success] : Access Window Timer did not activate as all days are set to disabled."));
+                        Log("[Success] : Access Window Timer did not activate as all days are set to disabled.");
                         log_alldays_disabled = true;
                     }
 
@@ -1502,7 +1500,7 @@ namespace PCTimeOut
         {
             pgrsbar_Window.Maximum = allowed_time_window;
             timeleft_window = TimeSpan.FromSeconds((allowed_time_window - timeused_window));
-            lbl_timeleft_window.Text = string.Format ("{0}" + " : " + "{1}" + " : " + "{2}", timeleft_window.ToString("hh"), timeleft_window.ToString("mm"), timeleft_window.ToString("ss"));
+            lbl_timeleft_window.Text = string.Format("{0} : {1} : {2}", timeleft_window.ToString("hh"), timeleft_window.ToString("mm"), timeleft_window.ToString("ss"));
             accesswindow_tick_enabled = true;
             Log("[Success] : Access Window Timer was Activated.");
         }
@@ -1516,7 +1514,6 @@ namespace PCTimeOut
         /// </summary>
         private string Accesswindow_st_et()
         {
-            string chk = "success";
             string[] time = f_accesswindow.Time_Values();
             switch(day_of_the_week)
             {
@@ -1539,12 +1536,12 @@ namespace PCTimeOut
 
                     else if (DateTime.Now < st)
                     {
-                        return chk = "before";
+                        return "before";
                     }
 
                     else
                     {
-                        return chk = "after";
+                        return "after";
                     }
                     break;
 
@@ -1563,12 +1560,12 @@ namespace PCTimeOut
 
                     else if (DateTime.Now < st)
                     {
-                        return chk = "before";
+                        return "before";
                     }
 
                     else
                     {
-                        return chk = "after";
+                        return "after";
                     }
                     break;
 
@@ -1587,12 +1584,12 @@ namespace PCTimeOut
 
                     else if (DateTime.Now < st)
                     {
-                        return chk = "before";
+                        return "before";
                     }
 
                     else
                     {
-                        return chk = "after";
+                        return "after";
                     }
                     break;
 
@@ -1611,12 +1608,12 @@ namespace PCTimeOut
 
                     else if (DateTime.Now < st)
                     {
-                        return chk = "before";
+                        return "before";
                     }
 
                     else
                     {
-                        return chk = "after";
+                        return "after";
                     }
                     break;
 
@@ -1635,12 +1632,12 @@ namespace PCTimeOut
 
                     else if (DateTime.Now < st)
                     {
-                        return chk = "before";
+                        return "before";
                     }
 
                     else
                     {
-                        return chk = "after";
+                        return "after";
                     }
                     break;
 
@@ -1659,12 +1656,12 @@ namespace PCTimeOut
 
                     else if (DateTime.Now < st)
                     {
-                        return chk = "before";
+                        return "before";
                     }
 
                     else
                     {
-                        return chk = "after";
+                        return "after";
                     }
                     break;
 
@@ -1683,17 +1680,17 @@ namespace PCTimeOut
 
                     else if (DateTime.Now < st)
                     {
-                        return chk = "before";
+                        return "before";
                     }
 
                     else
                     {
-                        return chk = "after";
+                        return "after";
                     }
                     break;
             }
 
-            return chk;
+            return "success";
         }
 
         /// <summary>
@@ -2123,7 +2120,7 @@ namespace PCTimeOut
                     block_list = new string[0];
                 }
 
-                Log(string.Format("[Error] : Program Blocker detected a null list. Config File was tempered with. Refreshed the block list."));
+                Log("[Error] : Program Blocker detected a null list. Config File was tempered with. Refreshed the block list.");
             }
         }
 
@@ -2191,7 +2188,7 @@ namespace PCTimeOut
             }
         }
 
-        // Feature 2 : Adding Time
+        // Adding Time
         public string Add_Time(int extratime_seconds, string whichtimer)
         {
             string message = "";
@@ -2284,10 +2281,9 @@ namespace PCTimeOut
         {
             // Returns the smaller of the value and the seconds left today. Example: at 23:00 there
             // are 3600 left, so a request of 7200 returns 3600.
-            int max_val = currentday_remainingtime;
-            if (value > max_val)
+            if (value > currentday_remainingtime)
             {
-                return max_val;
+                return currentday_remainingtime;
             }
 
             else

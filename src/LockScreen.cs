@@ -65,7 +65,7 @@ namespace PCTimeOut
             
             // Centres the extra-time box between the two buttons. For a 1920-wide screen, Resume
             // sits at 1670 and Shutdown at 60, so (1670 - 60) * 0.45 = 724.5, truncated to 724.
-            int cent_x = (int)((double)(btn_Resume.Location.X - btn_Shutdown.Location.X) * 0.45);
+            int cent_x = (int)((btn_Resume.Location.X - btn_Shutdown.Location.X) * 0.45);
             gbx_ExtraTime.Location = new Point(cent_x, this.Size.Height - 170);
 
             ResumeLayout();

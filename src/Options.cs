@@ -87,11 +87,10 @@ namespace PCTimeOut
             // as 10. Integer division drops the remainder, so 90 shows as 1.
             Warn_Time.Value = PCTimeOut.Properties.Settings.Default.Warn_Time / 60;
             VerificationTimer.Value = PCTimeOut.Properties.Settings.Default.PassVerification_Time;
-            var timeout = new TimeSpan(0, 0, 4);
             // HttpClient accepts a Timeout change only before its first request, so this must run
             // before any update check. Requests that take longer than 4 seconds fail and are
             // reported by the catch in the update handler.
-            httpsite.Timeout = timeout;
+            httpsite.Timeout = new TimeSpan(0, 0, 4);
             // f_main is static and is set only here, on Load. Handlers check it for null before
             // logging.
             f_main = Form1.Instance;
@@ -224,8 +223,7 @@ namespace PCTimeOut
         {
             try
             {
-                var response = await httpsite.GetStringAsync(url);
-                web_version = response;
+                web_version = await httpsite.GetStringAsync(url);
 
                 // An empty reply counts as a failed lookup, not as "up to date".
                 if (!String.IsNullOrEmpty(web_version))

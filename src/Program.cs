@@ -17,7 +17,7 @@ namespace PCTimeOut
         private static string appGuid =
             ((System.Runtime.InteropServices.GuidAttribute)System.Reflection.Assembly.
                 GetExecutingAssembly().GetCustomAttributes(typeof(System.Runtime.
-                InteropServices.GuidAttribute), false).GetValue(0)).Value.ToString();
+                InteropServices.GuidAttribute), false).GetValue(0)).Value;
         #endregion
 
         #region Single Instance

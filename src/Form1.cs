@@ -205,7 +205,7 @@ namespace PCTimeOut
             else
             {
                 programblocker_enable = false;
-                btn_ProgramBlocker.Text = "Enable"; ;
+                btn_ProgramBlocker.Text = "Enable";
                 btn_ProgramBlocker.Image = Properties.Resources.check_3_32;
                 app_blocker = false;
             }

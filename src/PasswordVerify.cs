@@ -18,12 +18,12 @@ namespace PCTimeOut
         private short hint_length = 24; // Length of hint message user prompt when password verification fails
         internal static PasswordVerify Instance;
 
-        // timer: interval = 1000, time = timer, and event = Tick 
+        // verification_timer: interval = 1000, time = seconds_left, and event = Tick 
         // it checks for verification timeout duration and if it takes too long (30 s to 5 mins) to verify, 
         // then it informs that the verification is canceled.
         private string message; // Quota time out, Before allowed time or After allowed time
         Timer verification_timer = new Timer();
-        private short timer = PCTimeOut.Properties.Settings.Default.PassVerification_Time;
+        private short seconds_left = PCTimeOut.Properties.Settings.Default.PassVerification_Time;
         private short login_attempts = 0;    //Number of wrong login attempts
 
         //Initializer
@@ -153,7 +153,7 @@ namespace PCTimeOut
             {
                 verification_timer.Stop();
                 Timer_Time_Reset();
-                lbl_verify.Text = String.Format("{0} Seconds to Verify", timer.ToString()); // text on label_verify
+                lbl_verify.Text = String.Format("{0} Seconds to Verify", seconds_left); // text on label_verify
                 timed_verification = false;
             }
             ResumeLayout();
@@ -162,14 +162,14 @@ namespace PCTimeOut
 
         private void Timer_Time_Reset()
         {
-            timer = PCTimeOut.Properties.Settings.Default.PassVerification_Time;
-            if (timer < 30)             //if option stored is less than 30, then make it 30.
+            seconds_left = PCTimeOut.Properties.Settings.Default.PassVerification_Time;
+            if (seconds_left < 30)             //if option stored is less than 30, then make it 30.
             {
-                timer = 30;
+                seconds_left = 30;
             }
-            else if (timer > 300)       // if option stored is greater than 300, then make it 300.
+            else if (seconds_left > 300)       // if option stored is greater than 300, then make it 300.
             {
-                timer = 300;
+                seconds_left = 300;
             }
         }
 
@@ -190,10 +190,10 @@ namespace PCTimeOut
         // tick tock next second...
         private void verification_timer_Tick(object sender, EventArgs e)
         {
-            if (timer >= 0)
+            if (seconds_left >= 0)
             {
-                lbl_verify.Text = String.Format("{0} Seconds to Verify", timer.ToString());
-                timer--;
+                lbl_verify.Text = String.Format("{0} Seconds to Verify", seconds_left);
+                seconds_left--;
             }
             else
             {
